@@ -510,7 +510,7 @@ namespace SMARTONEB
             // tabs.
             if ((relocationModeRadioButton.Checked == true) && (modeOfOperation != Mode_Of_Operation.Reduced))
             {
-                if ((modeOfOperation == Mode_Of_Operation.Standard) || (modeOfOperation == Mode_Of_Operation.StandardWO))
+                if ((modeOfOperation == Mode_Of_Operation.StandardW) || (modeOfOperation == Mode_Of_Operation.StandardWO))
                 {
 					// Tabs are removed only if present, because Remove on a missing page is not
 					// wanted here. They are then put back at fixed positions 1 to 3.

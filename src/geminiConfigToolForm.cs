@@ -605,7 +605,7 @@ namespace SMARTONEB
         /// Error files.
         /// </summary>
         private FileIOPermission filePermission = new
-           FileIOPermission(FileIOPermissionAccess.AllAccess, "C:/Taltevia");
+           FileIOPermission(FileIOPermissionAccess.AllAccess, Path.GetFullPath("C:/Taltevia"));
 
         private generalLogWrite logWrite = new generalLogWrite();
 

@@ -10,7 +10,7 @@ namespace SMARTONEB
     {
 
         //permission to write to this file
-        private FileIOPermission filePermission = new FileIOPermission(FileIOPermissionAccess.AllAccess, @"C:/Taltevia");
+        private FileIOPermission filePermission = new FileIOPermission(FileIOPermissionAccess.AllAccess, Path.GetFullPath(@"C:/Taltevia"));
 
         //Create general log file
         internal void generalLogWriting(String Message)

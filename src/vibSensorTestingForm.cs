@@ -103,7 +103,6 @@ namespace SMARTONEB
                     }
                     catch (Exception f)
                     {
-                        ports[i] = null;
                         setUnitRow(i, "Error: " + f.Message, "", "");
                         logWrite.generalLogWriting("|vib| Exception -> " + f.Message + "," + comPorts[i]);
                     }
@@ -113,7 +112,8 @@ namespace SMARTONEB
                 {
                     for (int i = 0; i < comPorts.Length && !_shouldStop; i++)
                     {
-                        if (ports[i] == null)
+                        // A port that did not open keeps its error and is left out.
+                        if (ports[i] == null || !ports[i].IsOpen)
                             continue;
                         try
                         {

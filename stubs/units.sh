@@ -5,7 +5,9 @@
 #                                            2612345, /dev/ttyUSB1); returns once every port answers
 #   bash stubs/units.sh stop                 stops them and removes their links
 #   bash stubs/units.sh shake|unplug|plug ttyUSB0
-# Each unit's pid, control fifo and log are in stubs/build/ (NAME.pid, NAME.ctl, NAME.log).
+# Each unit's pid, control fifo and log are in stubs/build/ (NAME.pid, NAME.ctl, NAME.log). The
+# port names are machine-wide: the units hold the lock /tmp/smartone-units.lock, and a start from
+# another checkout waits (up to 15 min) until those units are stopped.
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
 build="$here/build"
@@ -31,13 +33,23 @@ start)
     ports=()
     for conf in "$@"; do
         port=$(sed -n 's/^ *port *= *\([^ #]*\).*/\1/p' "$conf")
-        name=$(basename "${port:=/dev/ttyUSB0}")
-        stop_unit "$name"
+        stop_unit "$(basename "${port:=/dev/ttyUSB0}")"
+        ports+=("$port")
+    done
+    exec 9>>/tmp/smartone-units.lock
+    running=0
+    for f in "$build"/*.pid; do [ -e "$f" ] && kill -0 "$(cat "$f")" 2>/dev/null && running=1; done
+    if [ $running = 0 ] && ! flock -w 900 9; then
+        echo "stand-in units of another checkout are still running" >&2
+        exit 1
+    fi
+    for i in "${!ports[@]}"; do
+        conf="${@:i+1:1}" port="${ports[i]}" name=$(basename "${ports[i]}")
         mkfifo "$build/$name.ctl"
         python3 -u "$here/smartone_unit.py" "$conf" <>"$build/$name.ctl" >"$build/$name.log" 2>&1 &
         echo $! > "$build/$name.pid"
-        ports+=("$port")
     done
+    exec 9>&-
     for port in "${ports[@]}"; do
         for i in $(seq 50); do
             [ -L "$port" ] && python3 "$here/smartone_unit.py" --ping "$port" >/dev/null && break

@@ -18,13 +18,12 @@ motion, accum, accel (payload hex of the stored configuration). Lines on standar
 import os, select, signal, sys, termios, time, tty
 
 NAK = 0x15
-# The configuration the program builds from its own defaults (the parameter classes' initParameters,
-# with the form's tracking-without-motion motion flags 0x30 and TX priority 0), payload bytes only.
+# The configuration the program builds from its own default settings (sendConfigurationParameters on
+# a new form: gemOpCfg, motCfg for a B or motCfgC for a C, accumCountConfig, AccConfig), payload only.
 DEFAULTS = {
     'port': '/dev/ttyUSB0', 'esn': '1234567', 'type': 'B', 'firmware': '2 1 1 7', 'adc': '36700',
-    'op': '01 03 3C 78 0A 14 00 00 0000 0000 05A0' + ' 0000' * 11,
-    'motion': '0000 A8C0 05A0 0000 0000 30 05 05 C8 00C8 00',
-    'accum': 'FFFF FFFF FFFF FF FF FFFF 00 00 00 00 00 00 00',
+    'op': '11 03 3C 78 0A 14 00 00 0000 0000' + ' 0000' * 12,
+    'accum': '0000 0000 0000 00 00 0000 00 00 00 00 00 00 20',
     'accel': '02 08 02 00',
     # query-state reply, in the order cQueryStateResponse.UpdateVariables reads it
     'mode': '17', 'wake_time': '300', 'contact1_residual': '0', 'contact2_residual': '0',
@@ -36,6 +35,8 @@ STATE = [('mode', 1), ('wake_time', 2), ('contact1_residual', 2), ('contact2_res
          ('mean_search', 1), ('gps_fails', 2), ('transmissions', 2), ('contact1_accum', 2),
          ('contact2_accum', 2), ('vib_accum', 2), ('contact1_count', 1), ('contact2_count', 1),
          ('contact_status', 1)]
+MOTION = {'B': '000A A8C0 05A0 0000 0000 B0 05 05 C8 00C8 00',
+          'C': '000A A8C0 05A0 0000 0000 90 05 05 C8 00C8 00'}
 READS = {0x43: 'op', 0x46: 'motion', 0x48: 'accum', 0x24: 'accel'}
 WRITES = {0x42: ('op', 41), 0x45: ('motion', 22), 0x47: ('accum', 22), 0x23: ('accel', 9)}
 
@@ -72,6 +73,7 @@ class Unit:
     def __init__(self, settings):
         self.s = settings
         self.c = settings['type'].upper() == 'C'
+        settings.setdefault('motion', MOTION['C' if self.c else 'B'])
         self.config = {k: bytes.fromhex(settings[k]) for k in ('op', 'motion', 'accum', 'accel')}
         self.plugged = True
 

@@ -7,7 +7,7 @@
 #   bash stubs/units.sh shake|unplug|plug ttyUSB0
 # Each unit's pid, control fifo and log are in stubs/build/ (NAME.pid, NAME.ctl, NAME.log). The
 # port names are machine-wide: the units hold the lock /tmp/smartone-units.lock, and a start from
-# another checkout waits (up to 15 min) until those units are stopped.
+# another checkout waits (up to 50 s, within the tests' 60 s) until those units are stopped.
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
 build="$here/build"
@@ -39,7 +39,7 @@ start)
     exec 9>>/tmp/smartone-units.lock
     running=0
     for f in "$build"/*.pid; do [ -e "$f" ] && kill -0 "$(cat "$f")" 2>/dev/null && running=1; done
-    if [ $running = 0 ] && ! flock -w 900 9; then
+    if [ $running = 0 ] && ! flock -w 50 9; then
         echo "stand-in units of another checkout are still running" >&2
         exit 1
     fi

@@ -101,7 +101,6 @@ namespace SMARTONEB
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(444, 263);
-            this.ControlBox = false;
             this.Controls.Add(this.closeButton);
             this.Controls.Add(this.programmingProgressBar);
             this.Controls.Add(this.programmingListView);
@@ -114,6 +113,7 @@ namespace SMARTONEB
             this.Name = "programmingGeminisForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Programming";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.programmingGeminisForm_FormClosing);
             this.Shown += new System.EventHandler(this.programmingGeminisForm_Shown);
             this.ResumeLayout(false);
             this.PerformLayout();

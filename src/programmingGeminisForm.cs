@@ -184,7 +184,7 @@ namespace SMARTONEB
 
         private void setResult(int index, string result)
         {
-            if (programmingListView.InvokeRequired)
+            if (this.InvokeRequired)
                 this.Invoke(new SetResultCallback(setResult), new object[] { index, result });
             else
             {
@@ -196,7 +196,7 @@ namespace SMARTONEB
 
         private void setDone()
         {
-            if (closeButton.InvokeRequired)
+            if (this.InvokeRequired)
                 this.Invoke(new SetDoneCallback(setDone));
             else
             {
@@ -208,6 +208,13 @@ namespace SMARTONEB
         private void closeButton_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+
+        private void programmingGeminisForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // The form stays open until every unit is done; the worker thread updates it.
+            if (!closeButton.Visible)
+                e.Cancel = true;
         }
     }
 }

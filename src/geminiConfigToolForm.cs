@@ -640,10 +640,10 @@ namespace SMARTONEB
             // Files are created only when missing, so existing history and error logs are kept
             // across runs.
             if (!System.IO.File.Exists("C:/Taltevia/Files/" + "History.bhist2"))
-                System.IO.File.Create("C:/Taltevia/Files/" + "History.bhist2");
+                System.IO.File.Create("C:/Taltevia/Files/" + "History.bhist2").Dispose();
 
             if (!System.IO.File.Exists("C:/Taltevia/Files/" + "History.thist2"))
-                System.IO.File.Create("C:/Taltevia/Files/" + "History.thist2");
+                System.IO.File.Create("C:/Taltevia/Files/" + "History.thist2").Dispose();
 
             if (!System.IO.File.Exists("C:/Taltevia/Files/" + "Error.log2"))
                 System.IO.File.Create("C:/Taltevia/Files/" + "Error.log2");

@@ -41,8 +41,13 @@ namespace SMARTONEB
             stateOfLackingVibrationMotionNUD.Value = stateOfLackingVibrationMotion;
         }
 
-        private void okButton_Click(object sender, EventArgs e)
+        /// <summary>
+        /// The edits are handed back whenever the dialog closes with OK (the OK button or Enter).
+        /// </summary>
+        private void accelerometerSettingsForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (DialogResult != DialogResult.OK)
+                return;
             vibrationSensorMotion = Math.Round(vibrationSensorMotionNUD.Value).ToString();
             smartOneCSensorMotion = Math.Round(smartOneCSensorMotionNUD.Value).ToString();
             oneAxisSetting = Math.Round(oneAxisNUD.Value, 1);

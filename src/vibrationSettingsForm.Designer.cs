@@ -140,7 +140,6 @@ namespace SMARTONEB
             this.okButton.TabIndex = 6;
             this.okButton.Text = "&OK";
             this.okButton.UseVisualStyleBackColor = true;
-            this.okButton.Click += new System.EventHandler(this.okButton_Click);
             // 
             // cancelButton
             // 
@@ -178,6 +177,7 @@ namespace SMARTONEB
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Vibration Settings";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.vibrationSettingsForm_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.vibrationSensorMotionNUD)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.stateOfVibrationMotionNUD)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.stateOfLackingVibrationMotionNUD)).EndInit();

@@ -627,6 +627,9 @@ namespace SMARTONEB
             // InitializeComponent must run first; the label repositioned at the end of the
             // constructor only exists after it.
             InitializeComponent();
+            // The parameter blocks start from their defaults (frame lengths included).
+            geminiOperationalConfigParameters.initParameters(); geminiMotionCOLParameters.initParameters(); smartOneCMotionCOLParameters.initParameters();
+            geminiAccumCountParameters.initParameters(); smartOneCAccelerometerParameters.initParameters();
 
             sCOMSError.InstantiateArrays();
 

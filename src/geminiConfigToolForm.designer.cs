@@ -2696,7 +2696,7 @@ namespace SMARTONEB
             this.insideSquareTabPage.Name = "insideSquareTabPage";
             this.insideSquareTabPage.Padding = new System.Windows.Forms.Padding(3);
             this.insideSquareTabPage.Size = new System.Drawing.Size(632, 494);
-            this.insideSquareTabPage.Text = "Change of Location";
+            this.insideSquareTabPage.Text = "Location Area";
             // 
             // COL_RelAreaGroupBox
             // 

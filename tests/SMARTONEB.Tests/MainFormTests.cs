@@ -1,0 +1,133 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static SMARTONEB.Tests.TestSupport;
+
+namespace SMARTONEB.Tests
+{
+    public class MainFormTests
+    {
+        static void WithForm(Action<geminiConfigToolForm> act)
+        {
+            OnSta(() =>
+            {
+                FreshWorkingFolder();
+                using (new DialogAnswerer())
+                using (geminiConfigToolForm form = new geminiConfigToolForm())
+                {
+                    form.Show();
+                    act(form);
+                }
+            });
+        }
+
+        static string Pages(object form, string tabControl)
+        {
+            return string.Join(",", Get<TabControl>(form, tabControl).TabPages.Cast<TabPage>().Select(p => p.Name.Replace("TabPage", "")));
+        }
+
+        static void Mode(object form, string radio)
+        {
+            Get<RadioButton>(form, radio).Checked = true;
+            Click(form, radio + "_Click");
+        }
+
+        [Fact]
+        public void ModeHandlersMoveTheTabPages()
+        {
+            WithForm(form =>
+            {
+                Assert.Equal("modeOfOperation,motionSettings,locationMessages,inputSettings,options", Pages(form, "MineControl1"));
+                Assert.Equal(2, Get<TabControl>(form, "accumulateCountMessageTabControl").TabCount);
+
+                Mode(form, "relocationModeRadioButton");
+                Assert.Equal("modeOfOperation,insideSquare,inputSettings,options", Pages(form, "MineControl1"));
+                Assert.Equal("inputMessageIntervalInput1,inputMessageIntervalInput2,inputMessageIntervalVib", Pages(form, "inputMessageIntervalTabControl"));
+
+                Mode(form, "changeOfLocationModeRadioButton");
+                Assert.Equal("modeOfOperation,insideSquare,inputSettings,options", Pages(form, "MineControl1"));
+
+                // Back to tracking: the reset leaves it without motion reporting and without the vibration pages.
+                Mode(form, "trackingModeRadioButton");
+                Assert.Equal("modeOfOperation,locationMessages,inputSettings,options", Pages(form, "MineControl1"));
+                Assert.True(Get<RadioButton>(form, "woMotionReportingRadioButton").Checked);
+                Assert.Equal("inputStateMessageInput1,inputStateMessageInput2", Pages(form, "inputStateMessageTabControl"));
+
+                Mode(form, "wMotionReportingRadioButton");
+                Assert.Equal("modeOfOperation,motionSettings,locationMessages,inputSettings,options", Pages(form, "MineControl1"));
+                Assert.Equal(3, Get<TabControl>(form, "accumulateCountMessageTabControl").TabCount);
+            });
+        }
+
+        [Fact]
+        public void IntervalSpinnersClampAsTheirHandlersSay()
+        {
+            WithForm(form =>
+            {
+                // Location interval: at least 35 minutes, and no hours or minutes from 45 days on.
+                Get<NumericUpDown>(form, "hoursNUD").Value = 0;
+                Get<NumericUpDown>(form, "minsNUD").Value = 10;
+                Assert.Equal(35, Get<NumericUpDown>(form, "minsNUD").Value);
+                Get<NumericUpDown>(form, "daysNUD").Value = 45;
+                Assert.Equal(0, Get<NumericUpDown>(form, "hoursNUD").Maximum);
+                Assert.Equal(0, Get<NumericUpDown>(form, "minsNUD").Value);
+
+                // Change of location: outside at rest has a 35-minute floor, and in motion stays below at rest.
+                Mode(form, "changeOfLocationModeRadioButton");
+                Get<NumericUpDown>(form, "intervalOutsideCOLAtRestDaysNUD").Value = 0;
+                Assert.Equal(35, Get<NumericUpDown>(form, "intervalOutsideCOLAtRestMinsNUD").Value);
+                Get<NumericUpDown>(form, "intervalOutsideCOLAtRestHoursNUD").Value = 2;
+                Get<NumericUpDown>(form, "intervalOutsideCOLInMotionHoursNUD").Value = 3;
+                Assert.Equal(2, Get<NumericUpDown>(form, "intervalOutsideCOLInMotionHoursNUD").Value);
+                Assert.Equal(34, Get<NumericUpDown>(form, "intervalOutsideCOLInMotionMinsNUD").Value);
+            });
+        }
+
+        [Fact]
+        public void FileGivenAtStartIsLoadedIntoTheForm()
+        {
+            OnSta(() =>
+            {
+                string profile = Path.Combine(FreshWorkingFolder(), "profile.gcfg3");
+                using (new DialogAnswerer())
+                {
+                    using (geminiConfigToolForm saver = new geminiConfigToolForm())
+                    {
+                        Mode(saver, "changeOfLocationModeRadioButton");
+                        Get<NumericUpDown>(saver, "insideSquareDistanceNUD").Value = 500;
+                        // The steps of saveConfigurationToolStripMenuItem_Click after its file dialog.
+                        foreach (string part in new[] { "Operational", "MotionCOL", "AccumCount", "Accelerometer" })
+                            Call(saver, "retrieve" + part + "ConfigParameters");
+                        Call(Get<object>(saver, "myOpConfig"), "updateOperationalConfigParameters", Get<object>(saver, "geminiOperationalConfigParameters"));
+                        Call(Get<object>(saver, "myMotionConfig"), "updateMotionCOLConfigParameters", Get<object>(saver, "geminiMotionCOLParameters"));
+                        Call(Get<object>(saver, "myAccumConfig"), "updateAccumCountConfigParameters", Get<object>(saver, "geminiAccumCountParameters"));
+                        Call(Get<object>(saver, "myAccelerometerConfig"), "updateSmartOneCAccelerationParameters", Get<object>(saver, "smartOneCAccelerometerParameters"));
+                        Call(Get<object>(saver, "myS1CMotionConfig"), "updateS1CMotionCOLConfigParameters", Get<object>(saver, "smartOneCMotionCOLParameters"));
+                        Call(saver, "updateFileWriteBuffer");
+                        File.WriteAllBytes(profile, Get<byte[]>(saver, "fileWriteBuffer"));
+                    }
+                    using (geminiConfigToolForm form = new geminiConfigToolForm())
+                    {
+                        form.fileName = profile;
+                        form.Show();
+                        Assert.True(Get<RadioButton>(form, "changeOfLocationModeRadioButton").Checked);
+                        Assert.Contains("insideSquare", Pages(form, "MineControl1"));
+                        Assert.Equal(500, Get<NumericUpDown>(form, "insideSquareDistanceNUD").Value);
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void ExitClosesTheWindow()
+        {
+            WithForm(form =>
+            {
+                Get<ToolStripMenuItem>(form, "exitToolStripMenuItem").PerformClick();
+                Assert.True(form.IsDisposed);
+            });
+        }
+    }
+}

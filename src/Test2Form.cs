@@ -90,7 +90,6 @@ namespace SMARTONEB
                     }
                     finally
                     {
-                        RXPort.DtrEnable = false;
                         if (RXPort.IsOpen)
                             RXPort.Close();
                         Array.Clear(RXBuffer, 0, RXBuffer.Length);

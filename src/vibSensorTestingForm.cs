@@ -150,7 +150,6 @@ namespace SMARTONEB
                 {
                     if (port == null)
                         continue;
-                    port.DtrEnable = false;
                     if (port.IsOpen)
                         port.Close();
                     port.Dispose();

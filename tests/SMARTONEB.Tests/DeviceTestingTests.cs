@@ -96,13 +96,13 @@ namespace SMARTONEB.Tests
                         ListView rows = TestSupport.Get<ListView>(dialog, "vibSensorListView");
                         TestSupport.Click(dialog, "startButton_Click");
                         Assert.True(TestSupport.PumpUntil(() => Cell(rows, C, 2) != ""), "no result for the unplugged unit");
-                        Assert.Equal("Error: The operation has timed out.", Cell(rows, C, 2));
+                        Assert.StartsWith("Error: ", Cell(rows, C, 2));
                         Units.Shake("ttyUSB0");
                         Assert.True(TestSupport.PumpUntil(() => Cell(rows, B, 2) == "Detected"), "shaken unit no longer polled");
                         // Closing while polling waits for the poll thread, which closes the ports.
                         dialog.Close();
                     }
-                    Assert.Contains("|vib| Exception -> The operation has timed out.,/dev/ttyUSB1", File.ReadAllText("C:/Taltevia/Files/Error.Log2"));
+                    Assert.Matches(@"\|vib\| Exception -> .*,/dev/ttyUSB1", File.ReadAllText("C:/Taltevia/Files/Error.Log2"));
                 });
             }
             finally

@@ -627,6 +627,9 @@ namespace SMARTONEB
             // InitializeComponent must run first; the label repositioned at the end of the
             // constructor only exists after it.
             InitializeComponent();
+            // The parameter blocks start from their defaults (frame lengths included).
+            geminiOperationalConfigParameters.initParameters(); geminiMotionCOLParameters.initParameters(); smartOneCMotionCOLParameters.initParameters();
+            geminiAccumCountParameters.initParameters(); smartOneCAccelerometerParameters.initParameters();
 
             sCOMSError.InstantiateArrays();
 
@@ -640,10 +643,10 @@ namespace SMARTONEB
             // Files are created only when missing, so existing history and error logs are kept
             // across runs.
             if (!System.IO.File.Exists("C:/Taltevia/Files/" + "History.bhist2"))
-                System.IO.File.Create("C:/Taltevia/Files/" + "History.bhist2");
+                System.IO.File.Create("C:/Taltevia/Files/" + "History.bhist2").Dispose();
 
             if (!System.IO.File.Exists("C:/Taltevia/Files/" + "History.thist2"))
-                System.IO.File.Create("C:/Taltevia/Files/" + "History.thist2");
+                System.IO.File.Create("C:/Taltevia/Files/" + "History.thist2").Dispose();
 
             if (!System.IO.File.Exists("C:/Taltevia/Files/" + "Error.log2"))
                 System.IO.File.Create("C:/Taltevia/Files/" + "Error.log2");

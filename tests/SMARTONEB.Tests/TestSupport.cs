@@ -96,6 +96,15 @@ namespace SMARTONEB.Tests
             return folder;
         }
 
+        /// <summary>Clicks the button of the dialog that carries this text (a file dialog's Save or Open).</summary>
+        public static DialogResult? Press(Form dialog, string text)
+        {
+            Func<Control, Button> find = null;
+            find = c => c is Button b && b.Text == text ? b : c.Controls.Cast<Control>().Select(find).FirstOrDefault(x => x != null);
+            find(dialog).PerformClick();
+            return null;
+        }
+
         /// <summary>Texts of the labels and the title of a form, as one string (Mono's MessageBox paints its text).</summary>
         public static string TextOf(Control control)
         {
@@ -114,6 +123,7 @@ namespace SMARTONEB.Tests
         readonly Func<Form, DialogResult?> answer;
         readonly System.Threading.Timer timer;
         readonly HashSet<Form> handled = new HashSet<Form>();
+        readonly HashSet<Form> seen = new HashSet<Form>();
         public readonly List<string> Seen = new List<string>();
 
         public DialogAnswerer(Func<Form, DialogResult?> answer = null)
@@ -127,11 +137,18 @@ namespace SMARTONEB.Tests
             Form[] forms;
             try { forms = Application.OpenForms.Cast<Form>().ToArray(); }
             catch (InvalidOperationException) { return; }
+            // A dialog shown again (a file dialog keeps its window) is answered again.
+            lock (handled)
+            {
+                handled.RemoveWhere(f => f.IsDisposed || !f.Visible);
+                seen.RemoveWhere(f => f.IsDisposed || !f.Visible);
+            }
             foreach (Form form in forms)
             {
                 lock (handled)
                 {
-                    if (handled.Contains(form) || !form.IsHandleCreated || !form.Visible) continue;
+                    // A dialog is answered from the scan after the one that first sees it, once it has settled.
+                    if (handled.Contains(form) || !form.IsHandleCreated || !form.Visible || seen.Add(form)) continue;
                 }
                 try
                 {

@@ -129,5 +129,38 @@ namespace SMARTONEB.Tests
                 Assert.True(form.IsDisposed);
             });
         }
+
+        [Fact]
+        public void TimesOfDayAreAddedSpacedRemovedAndCleared()
+        {
+            OnSta(() =>
+            {
+                FreshWorkingFolder();
+                using (DialogAnswerer answers = new DialogAnswerer())
+                using (geminiConfigToolForm form = new geminiConfigToolForm())
+                {
+                    form.Show();
+                    Get<RadioButton>(form, "timesOfDayMessageRadioButton").Checked = true;
+                    ListBox times = Get<ListBox>(form, "timeIntervalListBox");
+                    foreach (int[] time in new[] { new[] { 8, 0 }, new[] { 8, 20 }, new[] { 12, 0 }, new[] { 12, 0 } })
+                    {
+                        Get<NumericUpDown>(form, "hoursNUD").Value = time[0];
+                        Get<NumericUpDown>(form, "minsNUD").Value = time[1];
+                        Click(form, "addButton_Click");
+                    }
+                    // 08:20 is closer than 35 minutes to 08:00, and 12:00 is there already.
+                    Assert.Equal(2, times.Items.Count);
+                    Assert.True(PumpUntil(() => answers.SawText("Minimum Interval is 35 minutes!") && answers.SawText("You already have this time!"), 5000));
+                    Assert.Contains("08:00 Local Time", times.Items[0].ToString());
+
+                    times.SelectedIndex = 0;
+                    Click(form, "removeButton_Click");
+                    Assert.Contains("12:00 Local Time", times.Items.Cast<object>().Single().ToString());
+                    Click(form, "clearButton_Click");
+                    Assert.Empty(times.Items);
+                    Assert.All(Get<string[]>(form, "GMT_TimesArray"), t => Assert.Equal("65535", t));
+                }
+            });
+        }
     }
 }

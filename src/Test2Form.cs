@@ -44,32 +44,8 @@ namespace SMARTONEB
                 {
                     try
                     {
-                        RXPort.DtrEnable = false;
-                        RXPort.DtrEnable = true;
-                        RXPort.Open();
-                        System.Threading.Thread.Sleep(1500);
-                        RXPort.Write(get_ADC_version, 0, get_ADC_version[1]);
-                        RXPort.ReadTimeout = 3000;
-
-                        byte RXBufferCounter = 0;
-                        bool isMessageComplete = false;
-                        while (!isMessageComplete)
-                        {
-                            RXPort.Read(RXBuffer, RXBufferCounter++, 1);
-
-                            if (RXBuffer[0] == 0xAA)
-                            {
-                                if (RXBufferCounter >= 2)
-                                {
-                                    if (RXBuffer[1] > 50)
-                                        isMessageComplete = true;
-                                    else if ((RXBuffer[1] > 0) && RXBufferCounter >= RXBuffer[1])
-                                        isMessageComplete = true;
-                                }
-                            }
-                            else
-                                RXBufferCounter = 0;
-                        }
+                        SmartOneSerial.openPort(RXPort);
+                        SmartOneSerial.sendAndReceive(RXPort, get_ADC_version, RXBuffer);
 
                         // The ADC reply must be 8 bytes. The reading is bytes 4 (high) and 5 (low).
                         if (RXBuffer[1] != 0x08)
@@ -92,7 +68,6 @@ namespace SMARTONEB
                     {
                         if (RXPort.IsOpen)
                             RXPort.Close();
-                        Array.Clear(RXBuffer, 0, RXBuffer.Length);
                     }
                 }
                 if (error != null)

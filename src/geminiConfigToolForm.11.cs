@@ -11,18 +11,7 @@ namespace SMARTONEB
         {
             StringBuilder errorStr = new StringBuilder("");
 
-            intervalOutsideCOLInMotionDaysNUD.ValueChanged -= new EventHandler(intervalOutsideCOLInMotion_NUD);
-            intervalOutsideCOLInMotionHoursNUD.ValueChanged -= new EventHandler(intervalOutsideCOLInMotion_NUD);
-            intervalOutsideCOLInMotionMinsNUD.ValueChanged -= new EventHandler(intervalOutsideCOLInMotion_NUD);
-            intervalInsideCOLDaysNUD.ValueChanged -= new EventHandler(intervalInsideCOL_NUD);
-            intervalInsideCOLHoursNUD.ValueChanged -= new EventHandler(intervalInsideCOL_NUD);
-            intervalInsideCOLMinsNUD.ValueChanged -= new EventHandler(intervalInsideCOL_NUD);
-            intervalOutsideCOLAtRestDaysNUD.ValueChanged -= new EventHandler(intervalOutsideCOLAtRest_NUD);
-            intervalOutsideCOLAtRestHoursNUD.ValueChanged -= new EventHandler(intervalOutsideCOLAtRest_NUD);
-            intervalOutsideCOLAtRestMinsNUD.ValueChanged -= new EventHandler(intervalOutsideCOLAtRest_NUD);
-            COLDeterminationIntervalDaysNUD.ValueChanged -= new EventHandler(COLDeterminationInterval_NUD);
-            COLDeterminationIntervalHoursNUD.ValueChanged -= new EventHandler(COLDeterminationInterval_NUD);
-            COLDeterminationIntervalMinsNUD.ValueChanged -= new EventHandler(COLDeterminationInterval_NUD);
+            turnOFFButtonInterrupts();
 
             try
             {
@@ -80,18 +69,7 @@ namespace SMARTONEB
             last_COL_Determination_time_in_minutes = COLDeterminationIntervalDaysNUD.Value * 24 * 60 + COLDeterminationIntervalHoursNUD.Value * 60 + COLDeterminationIntervalMinsNUD.Value;
             last_COL_Interval_Inside_time_in_minutes = intervalInsideCOLDaysNUD.Value * 24 * 60 + intervalInsideCOLHoursNUD.Value * 60 + intervalInsideCOLMinsNUD.Value;
 
-            intervalOutsideCOLInMotionDaysNUD.ValueChanged += new EventHandler(intervalOutsideCOLInMotion_NUD);
-            intervalOutsideCOLInMotionHoursNUD.ValueChanged += new EventHandler(intervalOutsideCOLInMotion_NUD);
-            intervalOutsideCOLInMotionMinsNUD.ValueChanged += new EventHandler(intervalOutsideCOLInMotion_NUD);
-            intervalInsideCOLDaysNUD.ValueChanged += new EventHandler(intervalInsideCOL_NUD);
-            intervalInsideCOLHoursNUD.ValueChanged += new EventHandler(intervalInsideCOL_NUD);
-            intervalInsideCOLMinsNUD.ValueChanged += new EventHandler(intervalInsideCOL_NUD);
-            intervalOutsideCOLAtRestDaysNUD.ValueChanged += new EventHandler(intervalOutsideCOLAtRest_NUD);
-            intervalOutsideCOLAtRestHoursNUD.ValueChanged += new EventHandler(intervalOutsideCOLAtRest_NUD);
-            intervalOutsideCOLAtRestMinsNUD.ValueChanged += new EventHandler(intervalOutsideCOLAtRest_NUD);
-            COLDeterminationIntervalDaysNUD.ValueChanged += new EventHandler(COLDeterminationInterval_NUD);
-            COLDeterminationIntervalHoursNUD.ValueChanged += new EventHandler(COLDeterminationInterval_NUD);
-            COLDeterminationIntervalMinsNUD.ValueChanged += new EventHandler(COLDeterminationInterval_NUD);
+            turnONButtonInterrupts();
         }
 
         private void inMotionInterval_NUD(object sender, System.EventArgs e)

@@ -79,16 +79,12 @@ namespace SMARTONEB
             {
                 try
                 {
-                    programmingSerialPort.DtrEnable = false;
-                    programmingSerialPort.DtrEnable = true;
-                    programmingSerialPort.Open();
-                    Thread.Sleep(1500);
-                    programmingSerialPort.ReadTimeout = 3000;
+                    SmartOneSerial.openPort(programmingSerialPort);
 
                     // As queryESN: hardware version 3 is a SmartOne C, a NAK falls back to the
                     // ESN range of isSmartOneC.
                     bool isSmartOneC = ESN > 2599999u && ESN < 2700000u;
-                    sendAndReceive(programmingSerialPort, get_HW_version);
+                    SmartOneSerial.sendAndReceive(programmingSerialPort, get_HW_version, RXBuffer);
                     if (RXBuffer[1] == 0x06 && CRCFunctions.Check16CRC(RXBuffer) && RXBuffer[2] == get_HW_version[2])
                         isSmartOneC = RXBuffer[3] == 3;
 
@@ -121,41 +117,12 @@ namespace SMARTONEB
         private string sendFrame(SerialPort programmingSerialPort, byte[] frame)
         {
             Thread.Sleep(300);
-            sendAndReceive(programmingSerialPort, frame);
+            SmartOneSerial.sendAndReceive(programmingSerialPort, frame, RXBuffer);
             if (!CRCFunctions.Check16CRC(RXBuffer))
                 return "CRC Error -> 0x" + frame[2].ToString("X");
             if (RXBuffer[2] != frame[2])
                 return "Response Error -> 0x" + frame[2].ToString("X");
             return null;
-        }
-
-        /// <summary>
-        /// Sends the frame and reads the reply into RXBuffer with the program's 0xAA/length loop.
-        /// </summary>
-        private void sendAndReceive(SerialPort programmingSerialPort, byte[] frame)
-        {
-            byte readBufferIndex = 0;
-            int variableBytes = 0;
-            bool responseReceived = false;
-
-            Array.Clear(RXBuffer, 0, RXBuffer.Length);
-            programmingSerialPort.Write(frame, 0, frame[1]);
-            while (!responseReceived)
-            {
-                programmingSerialPort.Read(RXBuffer, readBufferIndex++, 1);
-                if (RXBuffer[0] == 0xAA)
-                {
-                    if (readBufferIndex >= 2)
-                    {
-                        if (readBufferIndex == 2) variableBytes = RXBuffer[1] - 5;
-                        if (variableBytes > 45)
-                            responseReceived = true;
-                        else if ((RXBuffer[1] > 0) && (readBufferIndex >= RXBuffer[1]))
-                            responseReceived = true;
-                    }
-                }
-                else readBufferIndex = 0;
-            }
         }
 
         /// <summary>

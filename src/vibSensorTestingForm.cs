@@ -95,11 +95,7 @@ namespace SMARTONEB
                     try
                     {
                         ports[i] = new SerialPort(comPorts[i], 9600, Parity.None, 8, StopBits.One);
-                        ports[i].DtrEnable = false;
-                        ports[i].DtrEnable = true;
-                        ports[i].Open();
-                        ports[i].ReadTimeout = 3000;
-                        System.Threading.Thread.Sleep(1500);
+                        SmartOneSerial.openPort(ports[i]);
                     }
                     catch (Exception f)
                     {
@@ -159,34 +155,12 @@ namespace SMARTONEB
         }
 
         /// <summary>
-        /// Sends the query-state request and reads one frame into RXBuffer: it starts at 0xAA and
-        /// its second byte is the frame length. Returns null for a good reply, else the error.
+        /// Sends the query-state request and reads its reply into RXBuffer. Returns null for a good
+        /// reply, else the error.
         /// </summary>
         private string queryState(SerialPort port)
         {
-            byte RXBufferCounter = 0;
-            bool isMessageComplete = false;
-
-            Array.Clear(RXBuffer, 0, RXBuffer.Length);
-            port.Write(txBuffer, 0, txBuffer[1]);
-
-            while (!isMessageComplete)
-            {
-                port.Read(RXBuffer, RXBufferCounter++, 1);
-
-                if (RXBuffer[0] == 0xAA)
-                {
-                    if (RXBufferCounter >= 2)
-                    {
-                        if (RXBuffer[1] > 50)
-                            isMessageComplete = true;
-                        else if ((RXBuffer[1] > 0) && RXBufferCounter >= RXBuffer[1])
-                            isMessageComplete = true;
-                    }
-                }
-                else
-                    RXBufferCounter = 0;
-            }
+            SmartOneSerial.sendAndReceive(port, txBuffer, RXBuffer);
 
             if (RXBuffer[1] > 50 || !CRCFunctions.Check16CRC(RXBuffer))
                 return "CRC Error -> 0x" + txBuffer[2].ToString("X");

@@ -6,7 +6,8 @@ namespace SMARTONEB.Tests
     /// <summary>The write frames: the configuration classes and ProgrammingData lay out the same packets.</summary>
     public class PacketBuildersTests
     {
-        static myProgrammingInfo Defaults()
+        /// <summary>The parameter sets at their defaults, as the main form starts them.</summary>
+        internal static myProgrammingInfo Defaults()
         {
             myProgrammingInfo info = new myProgrammingInfo();
             info.OpParameters.initParameters();

@@ -115,12 +115,7 @@ namespace SMARTONEB.Tests
                 // Two runs: the older one with input 1 change of state on (setup bit 0), the newer without.
                 foreach (byte input1Setup in new byte[] { 0x01, 0x00 })
                 {
-                    myProgrammingInfo info = new myProgrammingInfo();
-                    info.OpParameters.initParameters();
-                    info.MotionParameters.initParameters();
-                    info.s1CMotionParameters.initParameters();
-                    info.AccumParameters.initParameters();
-                    info.AccelerometerParameters.initParameters();
+                    myProgrammingInfo info = PacketBuildersTests.Defaults();
                     info.OpParameters.Input1Setup = input1Setup;
                     // Tracking without motion reporting, as the form sends it.
                     info.MotionParameters.MotionBitFlags = 0x30;

@@ -3,8 +3,7 @@
 #   bash stubs/env.sh CMD ARGS... runs CMD in it; without DISPLAY, CMD runs under `xvfb-run -a`
 #                                 (unless CMD is xvfb-run itself)
 # Builds the modem-line shim (stubs/ptyshim.c -> stubs/build/ptyshim.so) with gcc when missing and
-# preloads it, so Mono's SerialPort can open the units' pseudo-terminals; puts stubs/bin (the
-# xdg-open stand-in) first on PATH; XDG_OPEN_LOG is where that stand-in records the addresses.
+# preloads it, so Mono's SerialPort can open the units' pseudo-terminals.
 _stubs="$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)"
 mkdir -p "$_stubs/build"
 if [ ! "$_stubs/build/ptyshim.so" -nt "$_stubs/ptyshim.c" ]; then
@@ -14,11 +13,6 @@ case ":${LD_PRELOAD:-}:" in
     *":$_stubs/build/ptyshim.so:"*) ;;
     *) export LD_PRELOAD="$_stubs/build/ptyshim.so${LD_PRELOAD:+:$LD_PRELOAD}" ;;
 esac
-case ":$PATH:" in
-    *":$_stubs/bin:"*) ;;
-    *) export PATH="$_stubs/bin:$PATH" ;;
-esac
-export XDG_OPEN_LOG="${XDG_OPEN_LOG:-$_stubs/build/xdg-open.log}"
 if [ "${BASH_SOURCE[0]}" = "$0" ] && [ $# -gt 0 ]; then
     if [ -z "${DISPLAY:-}" ] && [ "$1" != xvfb-run ]; then
         exec xvfb-run -a "$@"

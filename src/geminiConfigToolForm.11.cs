@@ -245,7 +245,9 @@ namespace SMARTONEB
             ESNColumnHeader.Text = "ESN - (" + (0).ToString() + ")";
             firmwareESNListView.Refresh();
 
+            uint chosenESN = myESNVariable;
             queryESN();
+            myESNVariable = chosenESN;
         }
     }
 }

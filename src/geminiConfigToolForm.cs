@@ -711,7 +711,7 @@ namespace SMARTONEB
             //***
             //*** If the control InvokeRequired the execute this code ***
             //***
-            if (this.newMessageMessBox.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 // The marshalled call goes to the two-argument overload on the UI thread, which
                 // always uses CENTERJ alignment.

@@ -54,6 +54,10 @@ namespace SMARTONEB.Tests
                         TestSupport.Click(form, "refreshESNButton_Click");
                         Assert.True(TestSupport.PumpUntil(() => refresh.Visible, 120000), "ESN list not done");
                     }
+                    // The listing's closing message is a window of the UI thread, not of the listing thread.
+                    myMessageBox reminder = Application.OpenForms.OfType<myMessageBox>().Single(m => m.myMessageBoxLabel.Text.StartsWith("If number of SMARTONEs connected"));
+                    Assert.False(reminder.InvokeRequired, "the listing's message box belongs to the listing thread");
+                    reminder.Dispose();
                     rows = TestSupport.Get<ListView>(form, "firmwareESNListView").Items.Cast<ListViewItem>()
                         .Select(i => i.Text + " " + i.SubItems[1].Text + " " + i.SubItems[2].Text).ToArray();
                 }
@@ -65,36 +69,37 @@ namespace SMARTONEB.Tests
         [Fact]
         public void ReadConfigurationFillsTheFormFromTheUnit()
         {
-            // The C unit holds a statistics interval of one day and a one-axis threshold of 3.5.
-            StartUnit("port = /dev/ttyUSB1\nesn = 2612345\ntype = C\nfirmware = 3 4 1 2\n" +
-                      "motion = 0000 05A0 05A0 0000 0000 30 05 05 C8 00C8 00\naccel = 03 05 02 00\n");
-            decimal statisticsDays = 0;
-            byte oneAxisInt = 0, oneAxisDec = 0;
-            ushort statisticsInterval = 0;
+            // The B unit holds vibration sensitivity 20 and 7 minutes to be in a state of vibration;
+            // the C, listed after it, is the last unit the read probes again.
+            StartUnit("port = /dev/ttyUSB0\nesn = 1234567\ntype = B\nfirmware = 2 1 1 7\n" +
+                      "motion = 000A A8C0 05A0 0000 0000 D0 07 05 C8 00C8 00\n");
+            string sensitivity = null;
+            decimal stateOfVibration = 0;
+            bool fromB = false;
             try
             {
                 TestSupport.OnSta(() =>
                 {
-                    using (geminiConfigToolForm form = FormListing("2612345", "34", "/dev/ttyUSB1"))
+                    using (geminiConfigToolForm form = FormListing("1234567", "2117", "/dev/ttyUSB0"))
                     using (new DialogAnswerer())
                     {
+                        ListView list = TestSupport.Get<ListView>(form, "firmwareESNListView");
+                        list.Items.Add(new ListViewItem(new[] { "2612345", "34", "/dev/ttyUSB1", "9600" }));
+                        list.Items[0].Selected = true;
                         TestSupport.Click(form, "readConfigurationFromDeviceToolStripMenuItem_Click");
-                        statisticsInterval = TestSupport.Get<cS1CMotionCOLParameters>(form, "smartOneCMotionCOLParameters").StatisticsInterval;
-                        statisticsDays = TestSupport.Get<NumericUpDown>(form, "statisticsIntervalDaysNUD").Value;
-                        cSmartOneCAccelerometerParameters accelerometer = TestSupport.Get<cSmartOneCAccelerometerParameters>(form, "smartOneCAccelerometerParameters");
-                        oneAxisInt = accelerometer.OneAxisInt;
-                        oneAxisDec = accelerometer.OneAxisDec;
+                        sensitivity = TestSupport.Get<string>(form, "myGemFormVibSensorMotion");
+                        stateOfVibration = TestSupport.Get<decimal>(form, "myGemFormVibMotion");
+                        fromB = Application.OpenForms.OfType<myMessageBox>().Any(m => m.myMessageBoxLabel.Text.Contains("requested from SmartOne B"));
                     }
                 }, 180000);
             }
             finally
             {
-                StartUnit(File.ReadAllText(Path.Combine(TestSupport.RepositoryRoot(), "stubs/unit-c.conf")));
+                StartUnit(File.ReadAllText(Path.Combine(TestSupport.RepositoryRoot(), "stubs/unit-b.conf")));
             }
-            Assert.Equal(1440, statisticsInterval);
-            Assert.Equal(1, statisticsDays);
-            Assert.Equal(3, oneAxisInt);
-            Assert.Equal(5, oneAxisDec);
+            Assert.True(fromB, "the read was not taken as one from a SmartOne B");
+            Assert.Equal("20", sensitivity);
+            Assert.Equal(7, stateOfVibration);
         }
 
         [Fact]

@@ -67,7 +67,16 @@ namespace SMARTONEB.Tests
                     form.Show();
                     // The welcome is a message window shown beside the form.
                     Get<ToolStripMenuItem>(form, "mixedProductsWelcomeToolStripMenuItem").PerformClick();
-                    Assert.Contains(Application.OpenForms.OfType<myMessageBox>(), m => m.Visible && m.myMessageBoxLabel.Text.Contains("has been updated to handle using both SmartOne Bs"));
+                    myMessageBox welcome = Application.OpenForms.OfType<myMessageBox>().Last(m => m.Visible && m.myMessageBoxLabel.Text.Contains("has been updated to handle using both SmartOne Bs"));
+                    // The box sizes itself to its label, at first and once activated: the text and, below it,
+                    // the OK button lie inside it.
+                    Label text = welcome.myMessageBoxLabel;
+                    Button ok = welcome.Controls.OfType<Button>().Single();
+                    System.Func<bool> laidOut = () => text.Right - text.Padding.Right <= welcome.ClientSize.Width &&
+                        ok.Top >= text.Bottom - text.Padding.Bottom && ok.Bottom <= welcome.ClientSize.Height;
+                    Assert.True(laidOut(), "message box cuts its text or OK button at its first size");
+                    Call(welcome, "myMessageBox_Activated", welcome, System.EventArgs.Empty);
+                    Assert.True(laidOut(), "message box cuts its text or OK button once activated");
 
                     // The question-mark button turns the tool tips on and off.
                     myMessageBox tip = Get<myMessageBox>(form, "toolMessageBox");

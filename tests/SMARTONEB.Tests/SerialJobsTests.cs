@@ -49,13 +49,14 @@ namespace SMARTONEB.Tests
                 {
                     form.Show();
                     Button refresh = TestSupport.Get<Button>(form, "refreshESNButton");
+                    myMessageBox[] earlier = Application.OpenForms.OfType<myMessageBox>().ToArray();
                     using (new DialogAnswerer())
                     {
                         TestSupport.Click(form, "refreshESNButton_Click");
                         Assert.True(TestSupport.PumpUntil(() => refresh.Visible, 120000), "ESN list not done");
                     }
                     // The listing's closing message is a window of the UI thread, not of the listing thread.
-                    myMessageBox reminder = Application.OpenForms.OfType<myMessageBox>().Single(m => m.myMessageBoxLabel.Text.StartsWith("If number of SMARTONEs connected"));
+                    myMessageBox reminder = Application.OpenForms.OfType<myMessageBox>().Except(earlier).Single(m => m.myMessageBoxLabel.Text.StartsWith("If number of SMARTONEs connected"));
                     Assert.False(reminder.InvokeRequired, "the listing's message box belongs to the listing thread");
                     reminder.Dispose();
                     rows = TestSupport.Get<ListView>(form, "firmwareESNListView").Items.Cast<ListViewItem>()

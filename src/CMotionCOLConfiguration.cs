@@ -67,12 +67,14 @@ namespace SMARTONEB
         }
 
         /// <summary>
-        /// A memberwise clone shares the same byte array, so updating the clone also changes the
-        /// original's packet.
+        /// The clone gets its own copy of the packet, so updating one leaves the other's packet as
+        /// it was.
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone();  
+            cMotionCOLConfiguration clone = (cMotionCOLConfiguration)this.MemberwiseClone();
+            clone.motionCOLConfiguration = (byte[])motionCOLConfiguration.Clone();
+            return clone;
         }
     }
 }

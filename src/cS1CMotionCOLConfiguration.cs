@@ -65,11 +65,13 @@ namespace SMARTONEB
         }
 
         /// <summary>
-        /// The clone shares the packet array with the original.
+        /// The clone gets its own copy of the packet array.
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone();
+            cS1CMotionCOLConfiguration clone = (cS1CMotionCOLConfiguration)this.MemberwiseClone();
+            clone.s1CmotionCOLConfiguration = (byte[])s1CmotionCOLConfiguration.Clone();
+            return clone;
         }
     }
 }

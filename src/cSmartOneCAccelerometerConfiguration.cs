@@ -46,8 +46,10 @@ namespace SMARTONEB
 
         public object Clone()
         {
-            // Shallow copy: the clone shares the packet array.
-            return this.MemberwiseClone();
+            // The clone gets its own copy of the packet array.
+            cSmartOneCAccelerometerConfiguration clone = (cSmartOneCAccelerometerConfiguration)this.MemberwiseClone();
+            clone.smartOneCAccelerometerConfiguration = (byte[])smartOneCAccelerometerConfiguration.Clone();
+            return clone;
         }
 
     }

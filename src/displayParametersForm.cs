@@ -125,9 +125,9 @@ namespace SMARTONEB
                     parametersDisplayRichTextBox.AppendText("   SmartOne C: Accelerometer Sensor Sensitivity - " + (((passedS1CMotionCOLParameters.MotionBitFlagsC) & 0x7C) >> 2).ToString() + "\n");
 
                     parametersDisplayRichTextBox.AppendText("   Time to be in a State of Vibration - " + (passedMotionCOLParameters.Attack).ToString() + " min(s)\n");
-                    // In this standard-mode section the lacking-vibration time is read from the C
-                    // parameters, while the vibration time comes from the B parameters.
-                    parametersDisplayRichTextBox.AppendText("   Time to be in a State of Lacking Vibration - " + (passedS1CMotionCOLParameters.Decay).ToString() + " min(s)\n");
+                    // In this standard-mode section both vibration times come from the B
+                    // parameters, as in the other modes.
+                    parametersDisplayRichTextBox.AppendText("   Time to be in a State of Lacking Vibration - " + (passedMotionCOLParameters.Decay).ToString() + " min(s)\n");
 
                     // The section counts as enabled if either the B or the C interval is nonzero.
                     if ((passedMotionCOLParameters.InMotionInterval > 0) || (passedS1CMotionCOLParameters.InMotionInterval > 0))
@@ -244,11 +244,11 @@ namespace SMARTONEB
                 parametersDisplayRichTextBox.AppendText("   Asset");
 
                 // Inside reduced messaging, mode value 2 means no re-centering message and 3 means
-                // one is sent. If neither byte matches, the sentence is printed with no verb
-                // between "Asset" and "send".
-                if (((passedMotionCOLParameters.MotionBitFlags & 3) == 2) || ((passedMotionCOLParameters.MotionBitFlagsC & 3) == 2))
+                // one is sent, read from the B flags and from the C flags. If neither byte matches,
+                // the sentence is printed with no verb between "Asset" and "send".
+                if (((passedMotionCOLParameters.MotionBitFlags & 3) == 2) || ((passedS1CMotionCOLParameters.MotionBitFlagsC & 3) == 2))
                     parametersDisplayRichTextBox.AppendText(" will not ");
-                else if (((passedMotionCOLParameters.MotionBitFlags & 3) == 3) || ((passedMotionCOLParameters.MotionBitFlagsC & 3) == 3))
+                else if (((passedMotionCOLParameters.MotionBitFlags & 3) == 3) || ((passedS1CMotionCOLParameters.MotionBitFlagsC & 3) == 3))
                     parametersDisplayRichTextBox.AppendText(" will ");
 
                 parametersDisplayRichTextBox.AppendText("send a message when it is determined to be At Rest outside its Change of Location Area\n\n");
@@ -685,7 +685,7 @@ namespace SMARTONEB
 
             // The lines are drawn in the text box's font and colour, not its per-run formatting,
             // so the bold headings print as plain text.
-            Brush brush = new SolidBrush(parametersDisplayRichTextBox.ForeColor);
+            using Brush brush = new SolidBrush(parametersDisplayRichTextBox.ForeColor);
 
             while (linesPrinted < lines.Length)
             {

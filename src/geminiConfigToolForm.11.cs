@@ -119,8 +119,8 @@ namespace SMARTONEB
                     inMotionIntervalHoursNUD.Maximum = 23;
                     inMotionIntervalMinsNUD.Maximum = 59;
                 }
-                inMotionIntervalHoursNUD.Value = Math.Floor((atRestTimeInMinutes - inMotionIntervalDaysNUD.Value * 24 * 60) / 60);
-                inMotionIntervalMinsNUD.Value = Math.Floor(atRestTimeInMinutes - inMotionIntervalDaysNUD.Value * 24 * 60 - inMotionIntervalHoursNUD.Value * 60);
+                inMotionIntervalHoursNUD.Value = Math.Min(inMotionIntervalHoursNUD.Maximum, Math.Floor((atRestTimeInMinutes - inMotionIntervalDaysNUD.Value * 24 * 60) / 60));
+                inMotionIntervalMinsNUD.Value = Math.Min(inMotionIntervalMinsNUD.Maximum, Math.Floor(atRestTimeInMinutes - inMotionIntervalDaysNUD.Value * 24 * 60 - inMotionIntervalHoursNUD.Value * 60));
             }
 
             last_Regular_In_Motion_time_in_minutes = inMotionIntervalDaysNUD.Value * 24 * 60 + inMotionIntervalHoursNUD.Value * 60 + inMotionIntervalMinsNUD.Value;

@@ -8,8 +8,8 @@ namespace SMARTONEB
     {
         private void handleDragedFile(string fileName)
         {
-            // loadOrReset is held true for the whole load and put back to its earlier value once
-            // the profile has been applied.
+            // loadOrReset is held true for the whole load and put back to its earlier value on
+            // every way out.
             bool localLOADoRESET = loadOrReset;
             loadOrReset = true;
             bool locROF = false;
@@ -57,8 +57,12 @@ namespace SMARTONEB
                 displayMessage("Configuration file\nhas been incorrectly modified\nand/or damaged or the profile was built for different ESN Range", "Error 101");
                 newMessageMessBox.Hide();
                 Refresh();
+                loadOrReset = localLOADoRESET;
                 return;
             }
+            // A 67-byte profile is widened to the 95-byte buffer once its CRC has passed, so the
+            // block copies and updateParams below stay inside it.
+            System.Array.Resize<byte>(ref fileReadBuffer, 95);
 
             // The operational block is bytes 1 to 36 of the file, which updateParams maps to
             // Channel_Interval through Interval12.
@@ -70,19 +74,28 @@ namespace SMARTONEB
                 displayMessage("Configuration file\nhas invalid parameters", "Error");
                 newMessageMessBox.Hide();
                 Refresh();
+                loadOrReset = localLOADoRESET;
                 return;
             }
 
 
             System.Array.Resize<byte>(ref myTempArray, 27);
             System.Array.ConstrainedCopy(fileReadBuffer, 37, myTempArray, 0, myTempArray.Length);
+            if (!parameterChecking(myTempArray, "Motion"))
+            {
+                displayMessage("Configuration file\nhas invalid parameters", "Error");
+                newMessageMessBox.Hide();
+                Refresh();
+                loadOrReset = localLOADoRESET;
+                return;
+            }
 
             System.Array.Resize<byte>(ref myTempArray, 27);
-            // The SmartOne C motion block (bytes 54 to 70, 17 bytes) is the one range-checked
-            // here. A "Motion" check can rewrite bytes 50 and 52 of fileReadBuffer, and it runs
-            // twice, both times before the clone passed to updateParams.
+            // The SmartOne C motion block (bytes 54 to 70, 17 bytes) is range-checked the same
+            // way. Its check raises distances of 50 to 99 in bytes 67 and 69 of fileReadBuffer,
+            // and it runs twice, both times before the clone passed to updateParams.
             System.Array.ConstrainedCopy(fileReadBuffer, 54, myTempArray, 0, myTempArray.Length);
-            if(parameterChecking(myTempArray, "Motion"))
+            if(parameterChecking(myTempArray, "Motion", 54))
             {
                 // A motion profile loaded while both B and C units are present only raises a
                 // notice. The load still goes on.
@@ -91,11 +104,12 @@ namespace SMARTONEB
                     displayMessage(mixedProductsWithMotion, mixedProductsWithMotionTitle);
                 }
             }
-            if (!parameterChecking(myTempArray, "Motion"))
+            if (!parameterChecking(myTempArray, "Motion", 54))
             {
                 displayMessage("Configuration file\nhas invalid parameters", "Error");
                 newMessageMessBox.Hide();
                 Refresh();
+                loadOrReset = localLOADoRESET;
                 return;
             }
 
@@ -111,6 +125,7 @@ namespace SMARTONEB
                     displayMessage("Configuration file\nhas invalid parameters", "Error");
                     newMessageMessBox.Hide();
                     Refresh();
+                    loadOrReset = localLOADoRESET;
                     return;
                 }
 
@@ -133,6 +148,7 @@ namespace SMARTONEB
                     MessageBox.Show("Configuration file\nhas invalid parameters", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     newMessageMessBox.Hide();
                     Refresh();
+                    loadOrReset = localLOADoRESET;
                     return;
                 }
             }
@@ -146,6 +162,7 @@ namespace SMARTONEB
                 MessageBox.Show("Configuration file\nhas invalid parameters", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 newMessageMessBox.Hide();
                 Refresh();
+                loadOrReset = localLOADoRESET;
                 return;
             }
 
@@ -311,9 +328,10 @@ namespace SMARTONEB
 
         /// <summary>
         /// Returns false on the first value out of range. Three padding bytes go in front, so
-        /// myArray[3] is the first byte of the block passed in.
+        /// myArray[3] is the first byte of the block passed in. motionOffset is where a "Motion"
+        /// block starts in fileReadBuffer: 37 for the SmartOne B block, 54 for the C block.
         /// </summary>
-        private bool parameterChecking(byte[] myArray1, string passedString)
+        private bool parameterChecking(byte[] myArray1, string passedString, int motionOffset = 37)
         {
             byte[] myArray = new byte[myArray1.Length + 3]; //Make a smaller variable name
 
@@ -360,7 +378,7 @@ namespace SMARTONEB
                 // example, 60, 120, 0, 0 passes, but 60, 0, 30 fails.
                 if ((myArray[3] & 0x80) != 0)
                 {
-                    if((myArray[3] & 0x80) == 1 && (System.Convert.ToUInt16((myArray[15] << 8) + myArray[16])) >= 1441)
+                    if((myArray[3] & 0x80) == 0x80 && (System.Convert.ToUInt16((myArray[15] << 8) + myArray[16])) >= 1441)
                         return false;
 
                     if((System.Convert.ToUInt16((myArray[15] << 8) + myArray[16]) == 0 && System.Convert.ToUInt16((myArray[17] << 8) + myArray[18]) >= 1) ||
@@ -449,28 +467,27 @@ namespace SMARTONEB
                 if (myArray[15] == 0)
                     return false;
 
-                // A square size of 100 or more passes. From 50 to 99 it is raised to 100 in
-                // fileReadBuffer[50] and flagged for the user, and below 50, including 0, it
-                // fails.
+                // A square size of 100 or more passes. From 50 to 99 it is raised to 100 in the
+                // block's byte of fileReadBuffer (50 for the B block) and flagged for the user, and
+                // below 50, including 0, it fails.
                 if (!(myArray[16] > 99))
                 {
                     if (!(myArray[16] < 50))
                     {
-                        fileReadBuffer[50] = 100;
+                        fileReadBuffer[motionOffset + 13] = 100;
                         IsOldParameter = true;
                     }
                     else
                         return false;
                 }
 
-                // The same rule applies to the 16-bit distance. Only its low byte,
-                // fileReadBuffer[52], is set to 100, so it is meant for values whose high byte is
-                // already 0.
+                // The same rule applies to the 16-bit distance. Only its low byte (52 for the B
+                // block) is set to 100, so it is meant for values whose high byte is already 0.
                 if (!((System.Convert.ToUInt16((myArray[17] << 8) + myArray[18])) > 99))
                 {
                     if (!((System.Convert.ToUInt16((myArray[17] << 8) + myArray[18])) < 50))
                     {
-                        fileReadBuffer[52] = 100;
+                        fileReadBuffer[motionOffset + 15] = 100;
                         IsOldParameter1 = true;
                     }
                     else
@@ -720,7 +737,7 @@ namespace SMARTONEB
                 else
                 {
                     geminiAccumCountParameters.VibInputSetup &= 0xF7;
-                    geminiAccumCountParameters.VibInputSetup &= 0xDF;
+                    geminiAccumCountParameters.VibInputSetup &= 0xEF;
                 }
 
                 if (vibInterval_EnabledCheckBox.Checked)

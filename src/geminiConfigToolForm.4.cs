@@ -270,9 +270,9 @@ namespace SMARTONEB
 							if (dataTransmissionTime > 0)
 								dataTransmissionTime = dataTransmissionTime - 1;
 							inMotionIntervalDaysNUD.Value = Math.Floor(Convert.ToDecimal(dataTransmissionTime / 24 / 60));
-							// Once a whole day or more is set, hours and minutes are capped at 0.
-							// The Maximum must be set before Value is written, otherwise
-							// NumericUpDown throws for an out-of-range value.
+							// Once a whole day or more is set, hours and minutes are capped at 0, so
+							// 1 d 1 h at rest gives 1 d 0 h 0 m in motion. The Maximum is set before
+							// Value is written, and the writes keep within it.
 							if (inMotionIntervalDaysNUD.Value >= 1)
 							{
 								inMotionIntervalHoursNUD.Maximum = 0;
@@ -283,8 +283,8 @@ namespace SMARTONEB
 								inMotionIntervalHoursNUD.Maximum = 23;
 								inMotionIntervalMinsNUD.Maximum = 59;
 							}
-							inMotionIntervalHoursNUD.Value = Math.Floor(Convert.ToDecimal((dataTransmissionTime - inMotionIntervalDaysNUD.Value * 24 * 60) / 60));
-							inMotionIntervalMinsNUD.Value = Math.Floor(Convert.ToDecimal(dataTransmissionTime - inMotionIntervalDaysNUD.Value * 24 * 60 - inMotionIntervalHoursNUD.Value * 60));
+							inMotionIntervalHoursNUD.Value = Math.Min(inMotionIntervalHoursNUD.Maximum, Math.Floor(Convert.ToDecimal((dataTransmissionTime - inMotionIntervalDaysNUD.Value * 24 * 60) / 60)));
+							inMotionIntervalMinsNUD.Value = Math.Min(inMotionIntervalMinsNUD.Maximum, Math.Floor(Convert.ToDecimal(dataTransmissionTime - inMotionIntervalDaysNUD.Value * 24 * 60 - inMotionIntervalHoursNUD.Value * 60)));
 						}
 						last_Regular_In_Motion_time_in_minutes = inMotionIntervalDaysNUD.Value * 24 * 60 + inMotionIntervalHoursNUD.Value * 60 + inMotionIntervalMinsNUD.Value;
 						inMotionIntervalDaysNUD.ValueChanged += new EventHandler(inMotionInterval_NUD);
@@ -506,7 +506,7 @@ namespace SMARTONEB
                     Activate();
                     toolMessageBox.myMessageBoxLabel.Text = "This button programs all SMARTONEs listed in the ESN Table.";
                     toolMessageBox.Text = "Program Button";
-                    toolMessageBox.Location = new Point(this.Location.X + (this.Width / 2) - toolMessageBox.Width / 2, (this.Location.Y + this.Height) / 2);
+                    toolMessageBox.Location = new Point(this.Location.X + (this.Width / 2) - toolMessageBox.Width / 2, this.Location.Y + this.Height / 2);
                     toolMessageBox.Show();
                     toolMessageBox.Activate();
                     toolTipTimer.Start();
@@ -516,7 +516,7 @@ namespace SMARTONEB
                     Activate();
                     toolMessageBox.myMessageBoxLabel.Text = "This button queries all COM ports for SMARTONEs";
                     toolMessageBox.Text = "List ESN(s) Button";
-                    toolMessageBox.Location = new Point(this.Location.X + (this.Width / 2) - toolMessageBox.Width / 2, (this.Location.Y + this.Height) / 2);
+                    toolMessageBox.Location = new Point(this.Location.X + (this.Width / 2) - toolMessageBox.Width / 2, this.Location.Y + this.Height / 2);
                     toolMessageBox.Show();
                     toolMessageBox.Activate();
                     toolTipTimer.Start();
@@ -526,7 +526,7 @@ namespace SMARTONEB
                     Activate();
                     toolMessageBox.myMessageBoxLabel.Text = "This button provides a summary of the current configuration of the tool.";
                     toolMessageBox.Text = "View Configuration Summary Button";
-                    toolMessageBox.Location = new Point(this.Location.X + (this.Width / 2) - toolMessageBox.Width / 2, (this.Location.Y + this.Height) / 2);
+                    toolMessageBox.Location = new Point(this.Location.X + (this.Width / 2) - toolMessageBox.Width / 2, this.Location.Y + this.Height / 2);
                     toolMessageBox.Show();
                     toolMessageBox.Activate();
                     toolTipTimer.Start();

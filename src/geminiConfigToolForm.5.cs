@@ -13,8 +13,7 @@ namespace SMARTONEB {
             }
             if (!resetInputPageCall) {
                 // Unhook all three boxes so the writes below do not re-enter this handler. During
-                // a page reset the handlers are left attached, and the += below then adds a second
-                // subscription, so each box fires this handler twice per change after a reset.
+                // a page reset the handlers are left attached, and the += below is skipped too.
                 inputIntervalDaysNUD.ValueChanged -= new System.EventHandler(this.inputInterval_NUD);
                 inputIntervalHoursNUD.ValueChanged -= new System.EventHandler(this.inputInterval_NUD);
                 inputIntervalMinsNUD.ValueChanged -= new System.EventHandler(this.inputInterval_NUD);
@@ -32,10 +31,12 @@ namespace SMARTONEB {
                     inputIntervalMinsNUD.Maximum = 59;
                 }
             }
-            // Re-subscribed unconditionally, even when the -= above was skipped.
-            inputIntervalDaysNUD.ValueChanged += new System.EventHandler(this.inputInterval_NUD);
-            inputIntervalHoursNUD.ValueChanged += new System.EventHandler(this.inputInterval_NUD);
-            inputIntervalMinsNUD.ValueChanged += new System.EventHandler(this.inputInterval_NUD);
+            // Re-subscribed only when the -= above ran, so no box holds the handler twice.
+            if (!resetInputPageCall) {
+                inputIntervalDaysNUD.ValueChanged += new System.EventHandler(this.inputInterval_NUD);
+                inputIntervalHoursNUD.ValueChanged += new System.EventHandler(this.inputInterval_NUD);
+                inputIntervalMinsNUD.ValueChanged += new System.EventHandler(this.inputInterval_NUD);
+            }
             UInt16 nValue, mValue;
             if (wMotionReportingRadioButton.Checked) {
                 // Total minutes = days*1440 + hours*60 + mins. For example, 2 d 3 h 10 min = 2880
@@ -84,7 +85,8 @@ namespace SMARTONEB {
         private void insideCOLIntervalEnabledCheckBox_CheckedChanged(object sender, System.EventArgs e) {
             // When unchecked, the inside interval is reset to 1 day. Its handlers are detached for
             // the reset so the cross-interval checks in intervalInsideCOL_NUD do not run against a
-            // disabled panel. Any exception from the Value writes, such as a value outside the
+            // disabled panel, so the 23-hour and 59-minute caps that handler gives a value below 45
+            // days are set here. Any exception from the Value writes, such as a value outside the
             // control's range, is ignored.
             insideCOLIntervalNumericPanel.Enabled = insideCOLIntervalEnabledCheckBox.Checked;
             if (!insideCOLIntervalNumericPanel.Enabled) {
@@ -93,6 +95,8 @@ namespace SMARTONEB {
                 intervalInsideCOLMinsNUD.ValueChanged -= new System.EventHandler(this.intervalInsideCOL_NUD);
                 try {
                     intervalInsideCOLDaysNUD.Value = 1;
+                    intervalInsideCOLHoursNUD.Maximum = 23;
+                    intervalInsideCOLMinsNUD.Maximum = 59;
                     intervalInsideCOLHoursNUD.Value = 0;
                     intervalInsideCOLMinsNUD.Value = 0;
                 } catch (System.Exception) {

@@ -146,7 +146,11 @@ namespace SMARTONEB
                             // The reply's third byte must echo the request's command byte, or the
                             // frame is treated as a reply to something else.
                             if (RXBuffer[2] != txBuffer[2])
+                            {
                                 MessageBox.Show("A communication error occurred.  Please try again.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                newMessageMessBox.Hide();
+                                return;
+                            }
                             else
                             {
                                 // The statistics payload is the 21 bytes that follow the 3-byte
@@ -160,6 +164,7 @@ namespace SMARTONEB
                         {
                             using (myMessageBox MessBox = new myMessageBox("CRC Error -> 0x" + txBuffer[2].ToString("X"), "Error", true))
                                 MessBox.ShowDialog();
+                            newMessageMessBox.Hide();
                             return;
                         }
 
@@ -171,12 +176,15 @@ namespace SMARTONEB
                     }
                     catch (Exception f)
                     {
+                        // A unit that does not answer gets no statistics window.
                         displayMessage(f.Message, "Error 4509 " + com);
+                        newMessageMessBox.Hide();
+                        return;
                     }
                     finally
                     {
-                        // The port is closed on every path, including the CRC-error return and
-                        // exceptions.
+                        // The port is closed on every path, including the CRC-error and exception
+                        // returns.
                         if (RXPort.IsOpen)
                             RXPort.Close();
                     }
@@ -300,8 +308,8 @@ namespace SMARTONEB
             if (!File.Exists("C:/Taltevia/Files/History.thist2"))
                 File.Create("C:/Taltevia/Files/History.thist2").Dispose();
 
-            // loadOrReset is set while profiles are loaded into the form and restored afterwards.
-            // Early returns on bad profiles inside the dialog branch skip the restore.
+            // loadOrReset is set while profiles are loaded into the form and restored on every way
+            // out, the early returns on bad profiles included.
             bool value = loadOrReset;
             loadOrReset = true;
 
@@ -346,6 +354,7 @@ namespace SMARTONEB
 
                 MessageBox.Show("History Files have been damaged or\nincorrectly modified.\n\nHistory files will be renamed *.bak", "Warning",
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                loadOrReset = value;
             }
             else
             {
@@ -372,6 +381,7 @@ namespace SMARTONEB
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                             newMessageMessBox.Hide();
                             Refresh();
+                            loadOrReset = value;
                             return;
                         }
 
@@ -390,6 +400,7 @@ namespace SMARTONEB
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                             newMessageMessBox.Hide();
                             Refresh();
+                            loadOrReset = value;
                             return;
                         }
 
@@ -411,6 +422,7 @@ namespace SMARTONEB
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                             newMessageMessBox.Hide();
                             Refresh();
+                            loadOrReset = value;
                             return;
                         }
 
@@ -424,6 +436,7 @@ namespace SMARTONEB
                                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                             newMessageMessBox.Hide();
                             Refresh();
+                            loadOrReset = value;
                             return;
                         }
 
@@ -437,6 +450,7 @@ namespace SMARTONEB
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                             newMessageMessBox.Hide();
                             Refresh();
+                            loadOrReset = value;
                             return;
                         }
 
@@ -482,7 +496,8 @@ namespace SMARTONEB
 
             // Inside this branch the checkbox is always unchecked, so the disabled panel is set to
             // 1 day. The handlers are detached so these assignments do not run
-            // intervalOutsideCOLAtRest_NUD.
+            // intervalOutsideCOLAtRest_NUD, so the 23-hour and 59-minute caps that handler gives a
+            // value below 45 days are set here.
             if (!outsideCOLAtRestIntervalPanel.Enabled)
             {
                 intervalOutsideCOLAtRestDaysNUD.ValueChanged -= new EventHandler(intervalOutsideCOLAtRest_NUD);
@@ -498,6 +513,8 @@ namespace SMARTONEB
                 else
                 {
                     intervalOutsideCOLAtRestDaysNUD.Value = 1;
+                    intervalOutsideCOLAtRestHoursNUD.Maximum = 23;
+                    intervalOutsideCOLAtRestMinsNUD.Maximum = 59;
                     intervalOutsideCOLAtRestHoursNUD.Value = 0;
                     intervalOutsideCOLAtRestMinsNUD.Value = 0;
                 }
@@ -557,6 +574,7 @@ namespace SMARTONEB
                     {
                         using (myMessageBox MessBox = new myMessageBox("Please Refresh ESNs\n", "Info", true))
                             MessBox.ShowDialog();
+                        modeOfOperationGroupBox.Enabled = true;
                         return;
                     }
                 }

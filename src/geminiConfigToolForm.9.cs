@@ -41,9 +41,10 @@ namespace SMARTONEB
             try
             {
                 //this should work for Windows 7.
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher("root\\WMI", "SELECT * FROM MSSerial_PortName");
+                using ManagementObjectSearcher searcher = new ManagementObjectSearcher("root\\WMI", "SELECT * FROM MSSerial_PortName");
+                using ManagementObjectCollection portNames = searcher.Get();
 
-                foreach (ManagementObject queryObj in searcher.Get())
+                foreach (ManagementObject queryObj in portNames)
                 {
                     var s = queryObj["InstanceName"].ToString();
                     var a = queryObj["Active"].ToString();
@@ -64,7 +65,7 @@ namespace SMARTONEB
                     index = 0;
                     Array.ForEach(thisCOMSArray, s =>
                     {
-                        if (!thisCOMSArray[index].Contains("COM"))
+                        if (thisCOMSArray[index] == null || !thisCOMSArray[index].Contains("COM"))
                         {
                             thisCOMSArray[index] = null;
                             index--;
@@ -74,11 +75,11 @@ namespace SMARTONEB
 
                     Array.Sort(thisCOMSArray, StringLogicalComparer.Default);
 
-                    // Resizing by the remaining index trims the array. It relies on the sort
+                    // Resizing to the remaining index trims the array. It relies on the sort
                     // having moved the nulled slots to the end.
                     if (index > 0)
                     {
-                        Array.Resize(ref thisCOMSArray, thisCOMSArray.Length - index);
+                        Array.Resize(ref thisCOMSArray, index);
                     }
                 }
                 else
@@ -179,9 +180,10 @@ namespace SMARTONEB
             {
                 for (; p < thisLength; p++)
                 {
-                    // The flag is per port. Any failed step sets it, and every later step for that
-                    // port is skipped.
+                    // The flags are per port. Any failed step sets the error flag, and every later
+                    // step for that port is skipped.
                     sCOMSError.sCRCErrorFlag = false;
+                    _isSmartOneC = false;
                     try
                     {
                         if (esnSerialPort.IsOpen)
@@ -579,10 +581,8 @@ namespace SMARTONEB
                                     else if (RXBuffer[1] == 0x05)
                                     {//NAK
                                         HW_Version = 0;
-                                        // _isSmartOneC is declared once outside the port loop and
-                                        // is only set to true on the ACK path. A true value from
-                                        // an earlier port carries over unless this NAK path
-                                        // reassigns it.
+                                        // _isSmartOneC is cleared for each port and set to true
+                                        // on the ACK path; this NAK path sets it from the ESN.
                                         _isSmartOneC = isSmartOneC(myESNVariable);
                                         logWrite.generalLogWriting("Nak'd _isSmartOneC " + _isSmartOneC);
 
@@ -914,6 +914,7 @@ namespace SMARTONEB
                                 serialPort.DtrEnable = false; //setting both DtrEnable / RTSEnable to false allows communication to occur instantly again. 
 
                                 sCOMSError.sCRCErrorFlag = false;
+                                _isSmartOneC = false;
                                 try
                                 {
                                     // The port is closed before PortName is set, as in the first
@@ -1292,12 +1293,13 @@ namespace SMARTONEB
 
 
 
-                                                // When the unit is not a C, this row has only three
-                                                // columns. Baud rate is left out.
-                                                var addItem = new String[3];
+                                                // The row has the same four columns as in the first
+                                                // pass, baud rate last.
+                                                var addItem = new String[4];
                                                 addItem[0] = myESNVariable.ToString();
                                                 addItem[1] = TI_FW_Ver_Major.ToString() + TI_FW_Ver_Minor.ToString() + ARM_FW_Ver_Major.ToString() + ARM_FW_Ver_Minor.ToString();
                                                 addItem[2] = serialPort.PortName;
+                                                addItem[3] = baud_rate.ToString();
                                                 var itemD = new ListViewItem(addItem);
                                                 if (_isSmartOneC)
                                                 {

@@ -649,7 +649,7 @@ namespace SMARTONEB
                 System.IO.File.Create("C:/Taltevia/Files/" + "History.thist2").Dispose();
 
             if (!System.IO.File.Exists("C:/Taltevia/Files/" + "Error.log2"))
-                System.IO.File.Create("C:/Taltevia/Files/" + "Error.log2");
+                System.IO.File.Create("C:/Taltevia/Files/" + "Error.log2").Dispose();
 
             // Demand throws SecurityException if the caller lacks full access to C:/Taltevia, a
             // grant that also covers the Files subfolder.
@@ -757,15 +757,15 @@ namespace SMARTONEB
             // handed back to the caller.
             myMessageBox newMessageMessBox = new myMessageBox(text, title, false, myTextAlignment);
             if (engrVersion)
-                logWrite.generalLogWriting("title " + title + newMessageMessBox);
+                logWrite.generalLogWriting("title " + title + " Text: " + text);
 
             //***
             //*** If the control InvokeRequired the execute this code ***
             //***
             if (this.newMessageMessBox.InvokeRequired)
             {
-                displayMessageCallback d = new displayMessageCallback(displayMessage);
-                this.Invoke(d, new object[] { text, title });
+                // The box is made and shown on the UI thread, and that box is the one returned.
+                return (myMessageBox)this.Invoke(new Func<String, String, int, myMessageBox>(displayMessageToHide), text, title, myTextAlignment);
             }
             else
             {

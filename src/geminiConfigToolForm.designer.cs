@@ -90,6 +90,7 @@ namespace SMARTONEB
             {
                 SetDeviceCallback callback = new SetDeviceCallback(talkToDeviceEnable);
                 this.Invoke(callback, new object[] { myBool });
+                return;
             }
             else
             {

@@ -389,12 +389,13 @@ namespace SMARTONEB
             }
         }
         /// <summary>
-        /// Shallow copy: the clone shares the same byte array and lock object, so updating either
-        /// one changes both.
+        /// The clone gets its own copy of the byte array, which is also its own lock object.
         /// </summary>
         public object Clone()
         {
-            return MemberwiseClone();
+            cAccumulateCountConfiguration clone = (cAccumulateCountConfiguration)MemberwiseClone();
+            clone.accumulateCountConfiguration = (byte[])accumulateCountConfiguration.Clone();
+            return clone;
         }
     }
     /// <summary>
@@ -475,11 +476,13 @@ namespace SMARTONEB
             }
         }
         /// <summary>
-        /// Shallow copy: the clone shares the frame array with the original.
+        /// The clone gets its own copy of the frame array.
         /// </summary>
         public object Clone()
         {
-            return MemberwiseClone();
+            cOperationalConfiguration clone = (cOperationalConfiguration)MemberwiseClone();
+            clone.geminiOperationalConfiguration = (byte[])geminiOperationalConfiguration.Clone();
+            return clone;
         }
     }  
 }

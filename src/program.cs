@@ -41,14 +41,22 @@ namespace SMARTONEB
             if (this.firmwareESNListView.Items.Count == 0) 
             {
                 using (myMessageBox newMessageBox = new myMessageBox("Please Refresh ESNs\n", "Info", true)) { newMessageBox.ShowDialog(); }
+                loadOrReset = localLoadOrReset;
+                readyToShowError = true;
             }
 			else {
 				// With a single listed unit, that unit is used without needing a selection.
-				if (this.firmwareESNListView.Items.Count == 1) selectedESN = firmwareESNListView.Items[0];
+				if (this.firmwareESNListView.Items.Count == 1) {
+					selectedESN = firmwareESNListView.Items[0];
+					currentChosenESN = Convert.ToUInt32(selectedESN.SubItems[0].Text);
+					myESNVariable = currentChosenESN;
+				}
 			else {
 				if (this.firmwareESNListView.SelectedItems.Count == 0)
 					{
 						using (myMessageBox newMessageBox = new myMessageBox("Please Select an ESN\nbefore continuing!!!", "Info", true)) { newMessageBox.ShowDialog(); }
+					loadOrReset = localLoadOrReset;
+					readyToShowError = true;
 					return;
 				}
                 else {
@@ -141,6 +149,8 @@ namespace SMARTONEB
                                         System.Windows.Forms.MessageBox.Show("Configuration file\nhas invalid parameters", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         newMessageMessBox.Hide();
                                         this.Refresh();
+                                        loadOrReset = localLoadOrReset;
+                                        readyToShowError = true;
 										return;
                                     }
 									geminiOperationalConfigParameters.NumTries = RXBuffer[4];
@@ -242,6 +252,8 @@ namespace SMARTONEB
                                         System.Windows.Forms.MessageBox.Show("Configuration file\nhas invalid parameters", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         newMessageMessBox.Hide();
                                         this.Refresh();
+                                        loadOrReset = localLoadOrReset;
+                                        readyToShowError = true;
                                         return;
                                     }
                                     geminiMotionCOLParameters.InMotionInterval = Convert.ToUInt16((RXBuffer[3] << 8) + RXBuffer[4]);
@@ -327,6 +339,8 @@ namespace SMARTONEB
                                         System.Windows.Forms.MessageBox.Show("Configuration file\nhas invalid parameters", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         newMessageMessBox.Hide();
                                         this.Refresh();
+                                        loadOrReset = localLoadOrReset;
+                                        readyToShowError = true;
                                         return;
                                     }
                                     geminiAccumCountParameters.Contact1AccumModulo = Convert.ToUInt16((RXBuffer[3] << 8) + RXBuffer[4]);
@@ -402,6 +416,8 @@ namespace SMARTONEB
                                         System.Windows.Forms.MessageBox.Show("Configuration file\nhas invalid parameters", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         newMessageMessBox.Hide();
                                         this.Refresh();
+                                        loadOrReset = localLoadOrReset;
+                                        readyToShowError = true;
                                         return;
                                     }
                                     smartOneCAccelerometerParameters.OneAxisInt = RXBuffer[3];
@@ -444,7 +460,7 @@ namespace SMARTONEB
 					}
 				}
 				// These steps run only when the ESN list was not empty. The early returns above
-				// skip them, so loadOrReset stays true on those paths.
+				// restore loadOrReset and readyToShowError themselves.
 				newMessageMessBox.Hide();
 				this.Refresh();
 				loadOrReset = localLoadOrReset;

@@ -35,6 +35,7 @@ namespace SMARTONEB
             {
                 MessageBox.Show("Error in Displaying Diagnostic Info. Please Try Again", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.Dispose();
+                return;
             }
 
             ModifyRTBFont(8, FontStyle.Bold);
@@ -233,7 +234,7 @@ namespace SMARTONEB
         private void OnPrintPage(Object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             int x, y;
-            Brush brush = new SolidBrush(statsRichTextBox.ForeColor);
+            using Brush brush = new SolidBrush(statsRichTextBox.ForeColor);
 
             x = e.MarginBounds.Left;
             y = e.MarginBounds.Top;

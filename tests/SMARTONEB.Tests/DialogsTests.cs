@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static SMARTONEB.Tests.TestSupport;
@@ -85,6 +86,8 @@ namespace SMARTONEB.Tests
             {
                 form.myGemFormVibSensorMotion = "20";
                 Get<NumericUpDown>(form, "accumulateCountDaysNUD").Value = 3;
+                Get<NumericUpDown>(form, "inMotionIntervalHoursNUD").Value = 2;
+                Get<NumericUpDown>(form, "inputIntervalMinsNUD").Value = 20;
                 using (new DialogAnswerer(d => DialogResult.No))
                     Click(form, "newDefaultConfigurationToolStripMenuItem_Click");
                 Assert.Equal("20", form.myGemFormVibSensorMotion);
@@ -93,6 +96,11 @@ namespace SMARTONEB.Tests
                     Click(form, "newDefaultConfigurationToolStripMenuItem_Click");
                 Assert.Equal("12", form.myGemFormVibSensorMotion);
                 Assert.Equal(7, Get<NumericUpDown>(form, "accumulateCountDaysNUD").Value);
+                // The reset leaves each input interval box with its handler once.
+                PropertyInfo events = typeof(System.ComponentModel.Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic);
+                object valueChanged = typeof(NumericUpDown).GetField("ValueChangedEvent", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                foreach (string box in new[] { "inputIntervalDaysNUD", "inputIntervalHoursNUD", "inputIntervalMinsNUD" })
+                    Assert.Single(((System.ComponentModel.EventHandlerList)events.GetValue(Get<NumericUpDown>(form, box)))[valueChanged].GetInvocationList());
             });
         }
 

@@ -82,6 +82,19 @@ namespace SMARTONEB.Tests
                 Get<NumericUpDown>(form, "intervalOutsideCOLInMotionHoursNUD").Value = 3;
                 Assert.Equal(2, Get<NumericUpDown>(form, "intervalOutsideCOLInMotionHoursNUD").Value);
                 Assert.Equal(34, Get<NumericUpDown>(form, "intervalOutsideCOLInMotionMinsNUD").Value);
+
+                // With motion reporting, an at-rest interval of 1 d 1 h added over a 2-day in-motion
+                // one puts in motion at whole days below it, and its boxes still clamp afterwards.
+                Mode(form, "trackingModeRadioButton");
+                Mode(form, "wMotionReportingRadioButton");
+                Click(form, "clearButton_Click");
+                Get<NumericUpDown>(form, "inMotionIntervalDaysNUD").Value = 2;
+                Get<NumericUpDown>(form, "daysNUD").Value = 1;
+                Get<NumericUpDown>(form, "hoursNUD").Value = 1;
+                Click(form, "addButton_Click");
+                Assert.Equal(new decimal[] { 1, 0, 0 }, new[] { "Days", "Hours", "Mins" }.Select(p => Get<NumericUpDown>(form, "inMotionInterval" + p + "NUD").Value));
+                Get<NumericUpDown>(form, "inMotionIntervalDaysNUD").Value = 0;
+                Assert.Equal(5, Get<NumericUpDown>(form, "inMotionIntervalMinsNUD").Value);
             });
         }
 

@@ -68,6 +68,32 @@ namespace SMARTONEB.Tests
         }
 
         [Fact]
+        public void AClonedConfigurationKeepsAFrameOfItsOwn()
+        {
+            myProgrammingInfo info = Defaults();
+            cMotionCOLConfiguration motion = new cMotionCOLConfiguration();
+            motion.updateMotionCOLConfigParameters(info.MotionParameters);
+            cSmartOneCAccelerometerConfiguration acc = new cSmartOneCAccelerometerConfiguration();
+            acc.updateSmartOneCAccelerationParameters(info.AccelerometerParameters);
+            cOperationalConfiguration op = new cOperationalConfiguration();
+            op.updateOperationalConfigParameters(info.OpParameters);
+            byte[][] before = { (byte[])motion.Get().Clone(), (byte[])acc.Get().Clone(), (byte[])op.Get().Clone() };
+
+            info.MotionParameters.Attack = 9;
+            info.AccelerometerParameters.OneAxisInt = 9;
+            info.OpParameters.NumTries = 9;
+            cMotionCOLConfiguration motionCopy = (cMotionCOLConfiguration)motion.Clone();
+            motionCopy.updateMotionCOLConfigParameters(info.MotionParameters);
+            cSmartOneCAccelerometerConfiguration accCopy = (cSmartOneCAccelerometerConfiguration)acc.Clone();
+            accCopy.updateSmartOneCAccelerationParameters(info.AccelerometerParameters);
+            cOperationalConfiguration opCopy = (cOperationalConfiguration)op.Clone();
+            opCopy.updateOperationalConfigParameters(info.OpParameters);
+
+            Assert.Equal(before, new[] { motion.Get(), acc.Get(), op.Get() });
+            Assert.Equal(new byte[] { 9, 9, 9 }, new[] { motionCopy.Get()[14], accCopy.Get()[3], opCopy.Get()[4] });
+        }
+
+        [Fact]
         public void AFieldChangedAfterBuildingBreaksTheFrameCrc()
         {
             cMotionCOLConfiguration motion = new cMotionCOLConfiguration();

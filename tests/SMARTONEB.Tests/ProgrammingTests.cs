@@ -83,6 +83,15 @@ namespace SMARTONEB.Tests
                 }))
                     Click(form, "openProgrammingHistoryToolStripMenuItem_Click");
                 Assert.True(Get<CheckBox>(form, "input1ChangeState_EnabledCheckBox").Checked);
+
+                // Program again with both units still listed: it asks for a new listing and gives
+                // the mode of operation back.
+                using (DialogAnswerer answers = new DialogAnswerer())
+                {
+                    Click(form, "programButton_Click");
+                    Assert.True(answers.SawText("Please Refresh ESNs"));
+                }
+                Assert.True(Get<GroupBox>(form, "modeOfOperationGroupBox").Enabled);
                 form.Dispose();
             });
         }

@@ -106,23 +106,46 @@ namespace SMARTONEB.Tests
         [Fact]
         public void LoadStatisticalInformationShowsTheUnitsCounters()
         {
-            string shown = null;
+            string shown = null, shownUnplugged = null;
+            bool timeoutShown = false;
             TestSupport.OnSta(() =>
             {
                 using (geminiConfigToolForm form = FormListing("1234567", "2117", "/dev/ttyUSB0"))
-                using (new DialogAnswerer(dialog =>
                 {
-                    if (dialog is statsForm) shown = TestSupport.Get<RichTextBox>(dialog, "statsRichTextBox").Text;
-                    return DialogResult.OK;
-                }))
-                {
-                    TestSupport.Click(form, "loadStatisticalInformationToolStripMenuItem_Click");
+                    using (new DialogAnswerer(dialog =>
+                    {
+                        if (dialog is statsForm) shown = TestSupport.Get<RichTextBox>(dialog, "statsRichTextBox").Text;
+                        return DialogResult.OK;
+                    }))
+                        TestSupport.Click(form, "loadStatisticalInformationToolStripMenuItem_Click");
+
+                    // Once the unit stops answering: its error, and not the earlier query's statistics.
+                    Units.Unplug("ttyUSB0");
+                    try
+                    {
+                        ListView list = TestSupport.Get<ListView>(form, "firmwareESNListView");
+                        list.Items.Clear();
+                        list.Items.Add(new ListViewItem(new[] { "1234567", "2117", "/dev/ttyUSB0", "9600" }));
+                        using (new DialogAnswerer(dialog =>
+                        {
+                            if (dialog is statsForm) shownUnplugged = TestSupport.Get<RichTextBox>(dialog, "statsRichTextBox").Text;
+                            return DialogResult.OK;
+                        }))
+                            TestSupport.Click(form, "loadStatisticalInformationToolStripMenuItem_Click");
+                        timeoutShown = Application.OpenForms.OfType<myMessageBox>().Any(m => m.Visible && m.Text.StartsWith("Error 4509"));
+                    }
+                    finally
+                    {
+                        Units.Plug("ttyUSB0");
+                    }
                 }
-            }, 180000);
+            }, 240000);
             Assert.NotNull(shown);
             Assert.Contains("Diagnostic Information for ESN - 1234567", shown);
             Assert.Contains("ONE is in the At Rest Interval", shown);
             Assert.Contains("Number of Transmissions Since Last Diagnostic Message:\n   42\n", shown);
+            Assert.True(timeoutShown, "no error for the unit that does not answer");
+            Assert.Null(shownUnplugged);
         }
     }
 }

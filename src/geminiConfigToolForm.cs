@@ -648,8 +648,8 @@ namespace SMARTONEB
             if (!System.IO.File.Exists("C:/Taltevia/Files/" + "History.thist2"))
                 System.IO.File.Create("C:/Taltevia/Files/" + "History.thist2").Dispose();
 
-            if (!System.IO.File.Exists("C:/Taltevia/Files/" + "Error.log2"))
-                System.IO.File.Create("C:/Taltevia/Files/" + "Error.log2").Dispose();
+            if (!System.IO.File.Exists("C:/Taltevia/Files/" + "Error.Log2"))
+                System.IO.File.Create("C:/Taltevia/Files/" + "Error.Log2").Dispose();
 
             // Demand throws SecurityException if the caller lacks full access to C:/Taltevia, a
             // grant that also covers the Files subfolder.

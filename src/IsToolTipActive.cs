@@ -6,9 +6,9 @@ namespace SMARTONEB
     public static class IsToolTipActive
     {
         private static bool value;
-        public static void Set(bool here)
+        public static void Set(bool isActive)
         {
-            value = here;
+            value = isActive;
         }
 
         public static bool Get()

@@ -23,7 +23,7 @@ namespace SMARTONEB
                 }
                 else
                 {
-                    geminiConfigToolForm lForm;
+                    geminiConfigToolForm mainForm;
                     // The first argument is passed to the form as the file to load.
                     if(args.Length > 0)
                     {
@@ -32,12 +32,12 @@ namespace SMARTONEB
                         {
                             Application.EnableVisualStyles();
                             Application.SetCompatibleTextRenderingDefault(false);
-                            lForm = new geminiConfigToolForm();
-                            lForm.fileName = Convert.ToString(args[0]);
+                            mainForm = new geminiConfigToolForm();
+                            mainForm.fileName = Convert.ToString(args[0]);
                             // Keeps the mutex reachable until Application.Run returns, so the
                             // single-instance lock holds for the form's whole life.
                             GC.KeepAlive(mutex);
-                            Application.Run(lForm);
+                            Application.Run(mainForm);
                         }
                         catch (Exception ex)
                         {
@@ -52,10 +52,10 @@ namespace SMARTONEB
                         {
                             Application.EnableVisualStyles();
                             Application.SetCompatibleTextRenderingDefault(false);
-                            lForm = new geminiConfigToolForm();
+                            mainForm = new geminiConfigToolForm();
                             // Same single-instance guarantee when no file argument is given.
                             GC.KeepAlive(mutex);
-                            Application.Run(lForm);
+                            Application.Run(mainForm);
                         }
                         catch (Exception ex)
                         {

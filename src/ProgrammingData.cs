@@ -219,14 +219,14 @@ namespace SMARTONEB
 
 
         /// <summary>
-        /// Stores the caller's object itself, not a copy. Later changes the caller makes to hOb
+        /// Stores the caller's object itself, not a copy. Later changes the caller makes to programmingInfo
         /// show up in the next update.
         /// </summary>
-        public static void Set(myProgrammingInfo hOb)
+        public static void Set(myProgrammingInfo programmingInfo)
         {
             lock (lclOb)
             {
-                lclOb = hOb;
+                lclOb = programmingInfo;
             }
         }
 
@@ -251,9 +251,9 @@ namespace SMARTONEB
         private static bool IsDone = false;
         private static bool HasStarted = false;
 
-        public static void SetProgrammingStatus(bool dummy)
+        public static void SetProgrammingStatus(bool isDone)
         {
-            IsDone = dummy;
+            IsDone = isDone;
         }
 
         public static bool GetProgrammingStatus()
@@ -261,9 +261,9 @@ namespace SMARTONEB
             return IsDone;
         }
 
-        public static void SetHasStarted(bool dummy)
+        public static void SetHasStarted(bool hasStarted)
         {
-            HasStarted = dummy;
+            HasStarted = hasStarted;
         }
 
         public static bool GetHasStarted()

@@ -320,7 +320,7 @@ namespace SMARTONEB
                 //normalize the time intervals and the checkall
                 int counter_i = 0;
                 // accumulate/location flags - times of day
-                for (counter_i = 0; counter_i < 12; counter_i++)
+                for (counter_i = 0; counter_i < accum_loc_array.Length; counter_i++)
                 {
                     // Entries whose list text contains "Accumulate" are flagged, so the flag lines
                     // up with its time slot.
@@ -336,7 +336,7 @@ namespace SMARTONEB
                 counter_i = 0;
                 // Empty slots (0) become 1440, the minutes in a day, so they sort after every real
                 // time of day.
-                for (counter_i = 0; counter_i < 12; counter_i++)
+                for (counter_i = 0; counter_i < timeIntervalArray.Length; counter_i++)
                     if (timeIntervalArray[counter_i] == 0)
                         timeIntervalArray[counter_i] = 1440;
                 ushort temp;
@@ -345,7 +345,7 @@ namespace SMARTONEB
                 // swapped along with its time, so the pair stays together.
                 for (int x = 0; x < (11); x++)
                 {
-                    for (int y = 0; y < ((12) - x - 1); y++)
+                    for (int y = 0; y < ((timeIntervalArray.Length) - x - 1); y++)
                     {
                         if (timeIntervalArray[y] > timeIntervalArray[y + 1])
                         {

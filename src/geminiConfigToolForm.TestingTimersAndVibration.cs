@@ -292,7 +292,7 @@ namespace SMARTONEB
         /// Hides the tool message after toolTimerDelaySecs ticks and resets the count for the next
         /// message.
         /// </summary>
-        private void toolTipTimer_Tick(Object sender, EventArgs eea)
+        private void toolTipTimer_Tick(Object sender, EventArgs e)
         {
             toolTimerCounter += 1;
             if (toolTimerCounter >= toolTimerDelaySecs)
@@ -309,7 +309,7 @@ namespace SMARTONEB
         /// </summary>
         private void trackingModeRadioButton_Click(object sender, EventArgs e)
         {
-            bool localVar = loadOrReset;
+            bool savedLoadOrReset = loadOrReset;
             loadOrReset = true;
             // The mode group is disabled during the switch so a second mode click cannot
             // interleave with it.
@@ -341,7 +341,7 @@ namespace SMARTONEB
             UpdateFromDevice = false;
             modeOfOperationGroupBox.Enabled = true;
             gps_error_shown_once = false;
-            loadOrReset = localVar;
+            loadOrReset = savedLoadOrReset;
         }
 
         /// <summary>
@@ -495,7 +495,7 @@ namespace SMARTONEB
         /// </summary>
         private void wMotionReportingRadioButton_Click(object sender, EventArgs e)
         {
-            bool localVar = loadOrReset;
+            bool savedLoadOrReset = loadOrReset;
             loadOrReset = true;
             modeOfOperationGroupBox.Enabled = false;
             if (wMotionReportingRadioButton.Checked)
@@ -547,7 +547,7 @@ namespace SMARTONEB
 
                 }
             }
-            loadOrReset = localVar;
+            loadOrReset = savedLoadOrReset;
             modeOfOperationGroupBox.Enabled = true;
             gps_error_shown_once = false;
         }
@@ -558,7 +558,7 @@ namespace SMARTONEB
         /// </summary>
         private void woMotionReportingRadioButton_Click(object sender, EventArgs e)
         {
-            bool localVar = loadOrReset;
+            bool savedLoadOrReset = loadOrReset;
             loadOrReset = true;
             modeOfOperationGroupBox.Enabled = false;
             if (woMotionReportingRadioButton.Checked)
@@ -592,7 +592,7 @@ namespace SMARTONEB
 
                 }
             }
-            loadOrReset = localVar;
+            loadOrReset = savedLoadOrReset;
             modeOfOperationGroupBox.Enabled = true;
             gps_error_shown_once = false;
         }

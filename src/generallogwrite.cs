@@ -39,11 +39,11 @@ namespace SMARTONEB
                     log.Write(Message + lineTerminator);
                 }
             }
-            catch (Exception c)
+            catch (Exception ex)
             {
                 // Write errors end in a dialog and are not rethrown.
                 geminiConfigToolForm form1 = new geminiConfigToolForm();
-                form1.displayMessage(c.Message, "Error 37");
+                form1.displayMessage(ex.Message, "Error 37");
             }
         }
     }

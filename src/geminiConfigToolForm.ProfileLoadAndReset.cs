@@ -10,9 +10,9 @@ namespace SMARTONEB
         {
             // loadOrReset is held true for the whole load and put back to its earlier value on
             // every way out.
-            bool localLOADoRESET = loadOrReset;
+            bool saveLoadOrReset = loadOrReset;
             loadOrReset = true;
-            bool locROF = false;
+            bool is95ByteLayout = false;
 
             using (System.IO.FileStream myFs = System.IO.File.OpenRead(fileName))
             {
@@ -33,7 +33,7 @@ namespace SMARTONEB
                         // position 0 whatever the file actually held there.
                         fileReadBuffer[0] = 0xAB;
                         myFs.Read(fileReadBuffer, 1, 94);
-                        locROF = true;
+                        is95ByteLayout = true;
                     }
                 }
             }
@@ -57,7 +57,7 @@ namespace SMARTONEB
                 displayMessage("Configuration file\nhas been incorrectly modified\nand/or damaged or the profile was built for different ESN Range", "Error 101");
                 newMessageMessBox.Hide();
                 Refresh();
-                loadOrReset = localLOADoRESET;
+                loadOrReset = saveLoadOrReset;
                 return;
             }
             // A 67-byte profile is widened to the 95-byte buffer once its CRC has passed, so the
@@ -74,7 +74,7 @@ namespace SMARTONEB
                 displayMessage("Configuration file\nhas invalid parameters", "Error");
                 newMessageMessBox.Hide();
                 Refresh();
-                loadOrReset = localLOADoRESET;
+                loadOrReset = saveLoadOrReset;
                 return;
             }
 
@@ -86,7 +86,7 @@ namespace SMARTONEB
                 displayMessage("Configuration file\nhas invalid parameters", "Error");
                 newMessageMessBox.Hide();
                 Refresh();
-                loadOrReset = localLOADoRESET;
+                loadOrReset = saveLoadOrReset;
                 return;
             }
 
@@ -109,7 +109,7 @@ namespace SMARTONEB
                 displayMessage("Configuration file\nhas invalid parameters", "Error");
                 newMessageMessBox.Hide();
                 Refresh();
-                loadOrReset = localLOADoRESET;
+                loadOrReset = saveLoadOrReset;
                 return;
             }
 
@@ -125,7 +125,7 @@ namespace SMARTONEB
                     displayMessage("Configuration file\nhas invalid parameters", "Error");
                     newMessageMessBox.Hide();
                     Refresh();
-                    loadOrReset = localLOADoRESET;
+                    loadOrReset = saveLoadOrReset;
                     return;
                 }
 
@@ -148,7 +148,7 @@ namespace SMARTONEB
                     MessageBox.Show("Configuration file\nhas invalid parameters", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     newMessageMessBox.Hide();
                     Refresh();
-                    loadOrReset = localLOADoRESET;
+                    loadOrReset = saveLoadOrReset;
                     return;
                 }
             }
@@ -162,7 +162,7 @@ namespace SMARTONEB
                 MessageBox.Show("Configuration file\nhas invalid parameters", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 newMessageMessBox.Hide();
                 Refresh();
-                loadOrReset = localLOADoRESET;
+                loadOrReset = saveLoadOrReset;
                 return;
             }
 
@@ -195,7 +195,7 @@ namespace SMARTONEB
             // The flags are cleared so that the next load starts without them.
             IsOldParameter = false;
             IsOldParameter1 = false;
-            loadOrReset = localLOADoRESET;
+            loadOrReset = saveLoadOrReset;
         }
 
         /// <summary>
@@ -331,11 +331,11 @@ namespace SMARTONEB
         /// myArray[3] is the first byte of the block passed in. motionOffset is where a "Motion"
         /// block starts in fileReadBuffer: 37 for the SmartOne B block, 54 for the C block.
         /// </summary>
-        private bool parameterChecking(byte[] myArray1, string passedString, int motionOffset = 37)
+        private bool parameterChecking(byte[] passedArray, string passedString, int motionOffset = 37)
         {
-            byte[] myArray = new byte[myArray1.Length + 3]; //Make a smaller variable name
+            byte[] myArray = new byte[passedArray.Length + 3]; //Make a smaller variable name
 
-            System.Array.ConstrainedCopy(myArray1, 0, myArray, 3, myArray1.Length);
+            System.Array.ConstrainedCopy(passedArray, 0, myArray, 3, passedArray.Length);
 
             if (passedString == "OpConfig")
             {

@@ -35,7 +35,7 @@ namespace SMARTONEB
                     // entry, so without this the device's times would be added after any entries
                     // already there.
                     clearButton_Click(this, EventArgs.Empty);
-                    bool isSO;
+                    bool isSmartOneCDevice;
                     //Duty Cycle
                     if (((geminiMotionCOLParameters.MotionBitFlags & 0x3) == 0) || ((smartOneCMotionCOLParameters.MotionBitFlagsC & 0x3) == 0))
                     {
@@ -55,7 +55,7 @@ namespace SMARTONEB
                             // An in-motion interval of 0 means no in-motion message.
                             if (geminiMotionCOLParameters.InMotionInterval == 0)
                                 inMotionMessageCheckBox.Checked = false;
-                            isSO = isSmartOneC(myESNVariable);
+                            isSmartOneCDevice = isSmartOneC(myESNVariable);
                             readingConfigFromDevice = true;
                             // Bits 2 to 6 of the flags hold the motion sensitivity. Masking with
                             // 0x7C and dividing by 4 shifts them down, giving 0 to 31. For
@@ -66,7 +66,7 @@ namespace SMARTONEB
                             // SmartOne C the vibration sensor value is fixed at "12"; otherwise
                             // the SmartOne C value is fixed at "4". readingConfigFromDevice is set
                             // just above, so one branch always runs and both end with it false.
-                            if ((readingConfigFromDevice == true) && (isSO == true))
+                            if ((readingConfigFromDevice == true) && (isSmartOneCDevice == true))
                             {
                                 myGemFormVibSensorMotion = "12";
                                 readingConfigFromDevice = false;
@@ -131,7 +131,7 @@ namespace SMARTONEB
                             if (!timesOfDayMessageRadioButton.Checked)
                                 timesOfDayMessageRadioButton.Checked = true;
                             // If any time-of-day slot has a nonzero message type, the times-of-day
-                            // option is checked. Line 591 later relies on this checkbox.
+                            // option is checked. The AccumTXRate check below relies on this checkbox.
                             if ((geminiAccumCountParameters.MessageTypeToD01 > 0) || ((geminiAccumCountParameters.MessageTypeToD23 > 0) || ((geminiAccumCountParameters.MessageTypeToD45 > 0) || ((geminiAccumCountParameters.MessageTypeToD67 > 0) || ((geminiAccumCountParameters.MessageTypeToD89 > 0) || ((geminiAccumCountParameters.MessageTypeToD1011 > 0)))))))
                                 TimeOfDay_CB.Checked = true;
                             UpdateFromDevice = false;
@@ -387,7 +387,7 @@ namespace SMARTONEB
                         {
                             // Turns off the control event handlers while the COL fields are
                             // written, so that each write does not trigger handlers on the others.
-                            // They are turned back on at line 361.
+                            // They are turned back on once the COL fields are written.
                             turnOFFButtonInterrupts();
                             // Index 0 of the distance unit list is selected before the size is
                             // written, so the size is read in that unit.
@@ -414,8 +414,8 @@ namespace SMARTONEB
                                 intervalOutsideCOLAtRestMinsNUD.Value = Math.Floor(Convert.ToDecimal(geminiOperationalConfigParameters.Interval1 - intervalOutsideCOLAtRestDaysNUD.Value * 24 * 60 - intervalOutsideCOLAtRestHoursNUD.Value * 60));
                             }
                             // The SmartOne C check is logged with the ESN as it is read here.
-                            isSO = isSmartOneC(myESNVariable);
-                            logWrite.generalLogWriting("1784 my Esn " + myESNVariable + "_isSmartOneC " + isSO);
+                            isSmartOneCDevice = isSmartOneC(myESNVariable);
+                            logWrite.generalLogWriting("1784 my Esn " + myESNVariable + "_isSmartOneC " + isSmartOneCDevice);
                             myGemFormS1CMotion = Convert.ToString((smartOneCMotionCOLParameters.MotionBitFlagsC & 0x7C) / 4);
                             myGemFormVibSensorMotion = Convert.ToString((geminiMotionCOLParameters.MotionBitFlags & 0x7C) / 4);
                     
@@ -545,8 +545,8 @@ namespace SMARTONEB
                             }
 
                             // If this input neither accumulates nor counts, the accumulate/count
-                            // message interval is unchecked. A later input, or the check at line
-                            // 591, can change it again.
+                            // message interval is unchecked. A later input, or the AccumTXRate check
+                            // below, can change it again.
                             if (((geminiOperationalConfigParameters.Input1Setup & 0x20) <= 0) && ((geminiOperationalConfigParameters.Input1Setup & 0x8) <= 0))
                                 accumCountMessageIntervalCheckBox.Checked = false;
 

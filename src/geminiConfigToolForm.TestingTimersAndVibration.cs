@@ -309,7 +309,7 @@ namespace SMARTONEB
         /// </summary>
         private void trackingModeRadioButton_Click(object sender, EventArgs e)
         {
-            bool savedLoadOrReset = loadOrReset;
+            bool saveLoadOrReset = loadOrReset;
             loadOrReset = true;
             // The mode group is disabled during the switch so a second mode click cannot
             // interleave with it.
@@ -341,7 +341,7 @@ namespace SMARTONEB
             UpdateFromDevice = false;
             modeOfOperationGroupBox.Enabled = true;
             gps_error_shown_once = false;
-            loadOrReset = savedLoadOrReset;
+            loadOrReset = saveLoadOrReset;
         }
 
         /// <summary>
@@ -495,7 +495,7 @@ namespace SMARTONEB
         /// </summary>
         private void wMotionReportingRadioButton_Click(object sender, EventArgs e)
         {
-            bool savedLoadOrReset = loadOrReset;
+            bool saveLoadOrReset = loadOrReset;
             loadOrReset = true;
             modeOfOperationGroupBox.Enabled = false;
             if (wMotionReportingRadioButton.Checked)
@@ -547,7 +547,7 @@ namespace SMARTONEB
 
                 }
             }
-            loadOrReset = savedLoadOrReset;
+            loadOrReset = saveLoadOrReset;
             modeOfOperationGroupBox.Enabled = true;
             gps_error_shown_once = false;
         }
@@ -558,7 +558,7 @@ namespace SMARTONEB
         /// </summary>
         private void woMotionReportingRadioButton_Click(object sender, EventArgs e)
         {
-            bool savedLoadOrReset = loadOrReset;
+            bool saveLoadOrReset = loadOrReset;
             loadOrReset = true;
             modeOfOperationGroupBox.Enabled = false;
             if (woMotionReportingRadioButton.Checked)
@@ -592,7 +592,7 @@ namespace SMARTONEB
 
                 }
             }
-            loadOrReset = savedLoadOrReset;
+            loadOrReset = saveLoadOrReset;
             modeOfOperationGroupBox.Enabled = true;
             gps_error_shown_once = false;
         }

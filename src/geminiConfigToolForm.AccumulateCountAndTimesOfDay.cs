@@ -238,10 +238,10 @@ namespace SMARTONEB
 			// This is the offset from local time to UTC in minutes, taken from DateTime.Now. A
 			// time of day entered on one side of a daylight-saving change is therefore converted
 			// with today's offset. Example: UTC+5:30 gives 330.
-			decimal timeMinutesUTC = System.Convert.ToDecimal((TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now)).Hours * 60 + (TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now)).Minutes);
+			decimal utcOffsetInMinutes = System.Convert.ToDecimal((TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now)).Hours * 60 + (TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now)).Minutes);
 
             dataTransmissionTime = daysNUD.Value * 24 * 60 + hoursNUD.Value * 60 + minsNUD.Value;  // Convert the number of days and minutes to number of minutes right after entered
-			int dataTransmissionTimeInt = 0;
+			int storedTime = 0;
 
 			decimal oldMovingTimeInMinutes;
 			decimal remMins;                                    // Remaining minutes
@@ -309,17 +309,17 @@ namespace SMARTONEB
 			{
 				foreach (int i in timeIntervalArray)
 				{
-					dataTransmissionTimeInt = i;
+					storedTime = i;
 					// Any existing slot closer than 35 minutes rejects the new time, and an equal
 					// value rejects it as a duplicate. Empty slots hold 65535, so they are always
 					// far enough away to pass.
-					if ((float)Math.Abs(dataTransmissionTime - dataTransmissionTimeInt) < 35f && (float)Math.Abs(dataTransmissionTime - dataTransmissionTimeInt) > 0f)
+					if ((float)Math.Abs(dataTransmissionTime - storedTime) < 35f && (float)Math.Abs(dataTransmissionTime - storedTime) > 0f)
 					{
 						this.displayMessage("Minimum Interval is 35 minutes!", "Info");
 
 						return;
 					}
-					else if ((float)Math.Abs(dataTransmissionTime - dataTransmissionTimeInt) == 0.0f)
+					else if ((float)Math.Abs(dataTransmissionTime - storedTime) == 0.0f)
 					{
 						this.displayMessage("You already have this time!", "Info");
 
@@ -351,12 +351,12 @@ namespace SMARTONEB
 			else // Time of day transmission: the entered local time is stored as GMT minutes
 			{
 				decimal timeGMT;
-				decimal timeLocalInDays;
+				decimal timeGMTInHours;
 
                 // The local time of day is converted to GMT minutes by subtracting the current UTC
                 // offset. The result is then wrapped into the range 0 to 1439. For example, 01:00
                 // local at UTC+2 gives 60 - 120 = -60, which wraps to 1380, or 23:00 GMT.
-                timeGMT = dataTransmissionTime - timeMinutesUTC;    // This is in minutes in UTC            
+                timeGMT = dataTransmissionTime - utcOffsetInMinutes;    // This is in minutes in UTC            
                 if (timeGMT >= 24 * 60)
                     timeGMT = timeGMT - 24 * 60;
                 else if (timeGMT < 0)
@@ -364,16 +364,16 @@ namespace SMARTONEB
 
                 foreach (int i in timeIntervalArray)
 				{
-					dataTransmissionTimeInt = i;
+					storedTime = i;
 					// This applies the same 35-minute spacing and duplicate check against the
 					// stored GMT minutes. The distance is measured linearly, not around midnight,
 					// so 23:50 and 00:10 GMT count as 1420 minutes apart.
-					if ((float)Math.Abs(timeGMT - dataTransmissionTimeInt) < 35f && (float)Math.Abs(timeGMT - dataTransmissionTimeInt) > 0f)
+					if ((float)Math.Abs(timeGMT - storedTime) < 35f && (float)Math.Abs(timeGMT - storedTime) > 0f)
 					{
 						MessageBox.Show("Minimum Interval is 35 minutes!", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
 						return;
 					}
-					else if ((float)Math.Abs(timeGMT - dataTransmissionTimeInt) == 0.0f)
+					else if ((float)Math.Abs(timeGMT - storedTime) == 0.0f)
 					{
 						MessageBox.Show("You already have this time!", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
 						return;
@@ -390,12 +390,12 @@ namespace SMARTONEB
 				else
 					this.minutes = minsNUD.Value.ToString();
 
-				timeLocalInDays = Convert.ToDecimal(Math.Floor(timeGMT / 60));
-				remMins = Convert.ToDecimal(Math.Floor(timeGMT - timeLocalInDays * 60));
-				if (timeLocalInDays < 10)
-					this.GMThours = "0" + timeLocalInDays;
+				timeGMTInHours = Convert.ToDecimal(Math.Floor(timeGMT / 60));
+				remMins = Convert.ToDecimal(Math.Floor(timeGMT - timeGMTInHours * 60));
+				if (timeGMTInHours < 10)
+					this.GMThours = "0" + timeGMTInHours;
 				else
-					this.GMThours = timeLocalInDays.ToString();
+					this.GMThours = timeGMTInHours.ToString();
 				if (remMins < 10)
 					this.GMTmins = "0" + remMins;
 				else
@@ -438,7 +438,7 @@ namespace SMARTONEB
 			// Time-of-day mode allows up to 12 entries, matching the 12 slots cleared in
 			// clearButton_Click. Interval mode allows exactly one. Once the limit is reached,
 			// entry controls are disabled until clear or remove.
-			if ((timesOfDayMessageRadioButton.Checked && timeIntervalArrayIndex >= 12) || (!timesOfDayMessageRadioButton.Checked && timeIntervalArrayIndex >= 1))
+			if ((timesOfDayMessageRadioButton.Checked && timeIntervalArrayIndex >= timeIntervalArray.Length) || (!timesOfDayMessageRadioButton.Checked && timeIntervalArrayIndex >= 1))
 			{
 				addButton.Enabled = false;
 				daysNUD.Enabled = false;

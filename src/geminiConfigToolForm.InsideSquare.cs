@@ -37,19 +37,19 @@ namespace SMARTONEB {
                 inputIntervalHoursNUD.ValueChanged += new System.EventHandler(this.inputInterval_NUD);
                 inputIntervalMinsNUD.ValueChanged += new System.EventHandler(this.inputInterval_NUD);
             }
-            UInt16 nValue, mValue;
+            UInt16 inputMinutes, inMotionMinutes;
             if (wMotionReportingRadioButton.Checked) {
                 // Total minutes = days*1440 + hours*60 + mins. For example, 2 d 3 h 10 min = 2880
                 // + 180 + 10 = 3070. Convert.ToUInt16 throws OverflowException above 65535 minutes
                 // (about 45.5 days). This is why hours and minutes are capped at zero from 45 days
                 // on, since 45 d = 64800 min.
-                nValue = Convert.ToUInt16(inputIntervalDaysNUD.Value * 60 * 24 + inputIntervalHoursNUD.Value * 60 + inputIntervalMinsNUD.Value);
-                mValue = Convert.ToUInt16(inMotionIntervalDaysNUD.Value * 60 * 24 + inMotionIntervalHoursNUD.Value * 60 + inMotionIntervalMinsNUD.Value);
+                inputMinutes = Convert.ToUInt16(inputIntervalDaysNUD.Value * 60 * 24 + inputIntervalHoursNUD.Value * 60 + inputIntervalMinsNUD.Value);
+                inMotionMinutes = Convert.ToUInt16(inMotionIntervalDaysNUD.Value * 60 * 24 + inMotionIntervalHoursNUD.Value * 60 + inMotionIntervalMinsNUD.Value);
                 // In motion reporting, the input interval may not exceed the in-motion interval.
                 // It is clamped down by copying the in-motion days, hours and minutes field by
                 // field. If the hours or minutes Maximum is currently zero, the copied value can
                 // throw.
-                if (nValue > mValue) {
+                if (inputMinutes > inMotionMinutes) {
                     // flag... because we are loading a file or resetting, pop up will display after load is completed
                     errorFlaggedInMotLessThanUndState = true;
                     logWrite.generalLogWriting("*102************************INVALID WARNING***********************************");
@@ -62,9 +62,9 @@ namespace SMARTONEB {
                 // The same limit applies in relocation and change-of-location modes, against the
                 // outside-area in-motion interval. This block runs after the motion block, so when
                 // both apply, the tighter limit wins.
-                nValue = Convert.ToUInt16(inputIntervalDaysNUD.Value * 60 * 24 + inputIntervalHoursNUD.Value * 60 + inputIntervalMinsNUD.Value);
-                mValue = Convert.ToUInt16(intervalOutsideCOLInMotionDaysNUD.Value * 60 * 24 + intervalOutsideCOLInMotionHoursNUD.Value * 60 + intervalOutsideCOLInMotionMinsNUD.Value);
-                if (nValue > mValue) {
+                inputMinutes = Convert.ToUInt16(inputIntervalDaysNUD.Value * 60 * 24 + inputIntervalHoursNUD.Value * 60 + inputIntervalMinsNUD.Value);
+                inMotionMinutes = Convert.ToUInt16(intervalOutsideCOLInMotionDaysNUD.Value * 60 * 24 + intervalOutsideCOLInMotionHoursNUD.Value * 60 + intervalOutsideCOLInMotionMinsNUD.Value);
+                if (inputMinutes > inMotionMinutes) {
                     // flag... because we are loading a file or resetting, pop up will display after load is completed
                     errorFlaggedInMotLessThanUndState = true;
                     inputIntervalDaysNUD.Value = intervalOutsideCOLInMotionDaysNUD.Value;

@@ -258,7 +258,7 @@ namespace SMARTONEB
             decimal intervalOutsideCOLAtRestTimeInMinutes = intervalOutsideCOLAtRestDaysNUD.Value * 24 * 60 + intervalOutsideCOLAtRestHoursNUD.Value * 60 + intervalOutsideCOLAtRestMinsNUD.Value;
             decimal COLDeterminationTimeInMinutes = COLDeterminationIntervalDaysNUD.Value * 24 * 60 + COLDeterminationIntervalHoursNUD.Value * 60 + COLDeterminationIntervalMinsNUD.Value;
             decimal intervalInsideCOLInMinutes = intervalInsideCOLDaysNUD.Value * 24 * 60 + intervalInsideCOLHoursNUD.Value * 60 + intervalInsideCOLMinsNUD.Value;
-            decimal intervalInMotionInMinutes = inputIntervalDaysNUD.Value * 60 * 24 + inputIntervalHoursNUD.Value * 60 + inputIntervalMinsNUD.Value;
+            decimal inputIntervalInMinutes = inputIntervalDaysNUD.Value * 60 * 24 + inputIntervalHoursNUD.Value * 60 + inputIntervalMinsNUD.Value;
 
             // Only the local copy is clamped. A zero or over-one-day In Motion value is compared
             // as 1440 minutes (24 h), and the controls keep their value.
@@ -269,7 +269,7 @@ namespace SMARTONEB
             // the input interval. This case only sets a flag and writes the log; it adds no alert
             // text.
             if (input1Interval_EnabledCheckBox.Checked || input2Interval_EnabledCheckBox.Checked || vibInterval_EnabledCheckBox.Checked)
-                if (intervalOutsideCOLInMotionTimeInMinutes < intervalInMotionInMinutes)
+                if (intervalOutsideCOLInMotionTimeInMinutes < inputIntervalInMinutes)
                 {
                     errorFlaggedInMotLessThanUndState = true;
                     logWrite.generalLogWriting("*105************************INVALID WARNING***********************************");
@@ -372,7 +372,7 @@ namespace SMARTONEB
             // Remember the caller's loadOrReset so every exit path below can restore it. Setting
             // it true keeps the interval handlers from raising alerts while the profile is
             // applied.
-            bool saveres = loadOrReset;
+            bool saveLoadOrReset = loadOrReset;
             loadOrReset = true;
             this.Refresh();
             // Let the form repaint after the menu closes, before the dialog opens.
@@ -408,7 +408,7 @@ namespace SMARTONEB
             }
             else
             {
-                loadOrReset = saveres;
+                loadOrReset = saveLoadOrReset;
                 return;
             }
 
@@ -426,7 +426,7 @@ namespace SMARTONEB
                 MessageBox.Show("Configuration file has been incorrectly modified\nand/or damaged or the profile was built for the ESN Range other ESN Range\n |Error 102", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 newMessageMessBox.Hide();
                 this.Refresh();
-                loadOrReset = saveres;
+                loadOrReset = saveLoadOrReset;
                 return;
             }
 
@@ -439,7 +439,7 @@ namespace SMARTONEB
                 MessageBox.Show("Configuration file\nhas invalid parameters", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 newMessageMessBox.Hide();
                 this.Refresh();
-                loadOrReset = saveres;
+                loadOrReset = saveLoadOrReset;
                 return;
             }
 
@@ -453,7 +453,7 @@ namespace SMARTONEB
                 MessageBox.Show("Configuration file\nhas invalid parameters", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 newMessageMessBox.Hide();
                 this.Refresh();
-                loadOrReset = saveres;
+                loadOrReset = saveLoadOrReset;
                 return;
             }
 
@@ -469,7 +469,7 @@ namespace SMARTONEB
                     MessageBox.Show("Configuration file\nhas invalid parameters", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     newMessageMessBox.Hide();
                     this.Refresh();
-                    loadOrReset = saveres;
+                    loadOrReset = saveLoadOrReset;
                     return;
                 }
                 // The 0xaa layout leaves these fields at zero rather than at values from an
@@ -493,7 +493,7 @@ namespace SMARTONEB
                     MessageBox.Show("Configuration file\nhas invalid parameters", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     newMessageMessBox.Hide();
                     this.Refresh();
-                    loadOrReset = saveres;
+                    loadOrReset = saveLoadOrReset;
                     return;
                 }
             }
@@ -507,7 +507,7 @@ namespace SMARTONEB
                 MessageBox.Show("Configuration file\nhas invalid parameters", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 newMessageMessBox.Hide();
                 this.Refresh();
-                loadOrReset = saveres;
+                loadOrReset = saveLoadOrReset;
                 return;
             }
 
@@ -539,7 +539,7 @@ namespace SMARTONEB
             this.Refresh();
             // Clear both flags so the warnings do not repeat on the next load.
             IsOldParameter = false; IsOldParameter1 = false;
-            loadOrReset = saveres;
+            loadOrReset = saveLoadOrReset;
         }
     }
 }

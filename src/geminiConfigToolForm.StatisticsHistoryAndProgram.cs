@@ -26,7 +26,7 @@ namespace SMARTONEB
             byte[] txBuffer = new byte[5] { 0xAA, 0x05, 0x44, 0xF9, 0xC0 };
             string com = string.Empty;
             string esn = string.Empty;
-            ListViewItem temp = new ListViewItem();
+            ListViewItem unitItem = new ListViewItem();
 
             byte RXBufferCounter = 0;
             int RXNumBytes = 0;
@@ -44,7 +44,7 @@ namespace SMARTONEB
 
             // If there is only one ESN, load that
             if (count == 1)
-                temp = firmwareESNListView.Items[0];
+                unitItem = firmwareESNListView.Items[0];
             // > 1 in the list - has the user selected at least one?
             else
             {
@@ -56,20 +56,20 @@ namespace SMARTONEB
                     return;
                 }
                 // get the first selected unit
-                foreach (ListViewItem tempie in firmwareESNListView.Items)
+                foreach (ListViewItem item in firmwareESNListView.Items)
                 {
-                    if (tempie.Selected)
+                    if (item.Selected)
                     {
-                        temp = tempie;
+                        unitItem = item;
                         break;
                     }
                 }
             }
 
-            esn = temp.Text;
-            com = temp.SubItems[2].Text;
+            esn = unitItem.Text;
+            com = unitItem.SubItems[2].Text;
             // The unit is deselected after its ESN and COM port (third column) are read.
-            temp.Selected = false;
+            unitItem.Selected = false;
 
             newMessageMessBox.Location = new System.Drawing.Point(this.Location.X + ((this.Width - newMessageMessBox.Width) / 2), this.Location.Y + ((this.Height - newMessageMessBox.Height) / 2));
             newMessageMessBox.myMessageBoxLabel.Text = "Unit attempting to retrieve SMARTONE Diagnostic Information.\nPlease wait until communication is completed.";
@@ -155,9 +155,9 @@ namespace SMARTONEB
                             {
                                 // The statistics payload is the 21 bytes that follow the 3-byte
                                 // header.
-                                byte[] newxy = new byte[21];
-                                Array.ConstrainedCopy(RXBuffer, 3, newxy, 0, newxy.Length);
-                                geminiQueryStateResponse.UpdateVariables(newxy);
+                                byte[] statisticsPayload = new byte[21];
+                                Array.ConstrainedCopy(RXBuffer, 3, statisticsPayload, 0, statisticsPayload.Length);
+                                geminiQueryStateResponse.UpdateVariables(statisticsPayload);
                             }
                         }
                         else
@@ -220,11 +220,11 @@ namespace SMARTONEB
         #region Next
         private void nextButton_Click(System.Object sender, System.EventArgs e)
         {
-            int buffer = MineControl1.SelectedIndex;
+            int index = MineControl1.SelectedIndex;
             // An out-of-range index is treated as 0, so Next then moves to tab 1.
-            if (buffer >= MineControl1.TabCount || buffer < 0)
-                buffer = 0;
-            MineControl1.SelectedIndex = buffer + 1;
+            if (index >= MineControl1.TabCount || index < 0)
+                index = 0;
+            MineControl1.SelectedIndex = index + 1;
             return;
         }
         #endregion
@@ -233,7 +233,7 @@ namespace SMARTONEB
         {
             // The previous loadOrReset is saved and restored whatever the dialog result, and the
             // GPS error may be shown again afterwards.
-            bool value = loadOrReset;
+            bool saveLoadOrReset = loadOrReset;
             loadOrReset = true;
             using (newDefaultConfigForm newForm = new newDefaultConfigForm())
             {
@@ -247,7 +247,7 @@ namespace SMARTONEB
                     MineControl1.SelectedIndex = 0;
                 }
             }
-            loadOrReset = value;
+            loadOrReset = saveLoadOrReset;
             gps_error_shown_once = false;
         }
         #endregion
@@ -296,10 +296,10 @@ namespace SMARTONEB
         #region Select Programming History
         private void openProgrammingHistoryToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            int BHistCount = 0;
-            int THistCount = 0;
+            int thistLineCount = 0;
+            int bhistBlockCount = 0;
 
-            bool foundHistoryMisMatch = false;
+            bool historyCountsMatch = false;
 
             // Missing history files are created empty, so the opens below never fail for absence
             // alone.
@@ -310,35 +310,35 @@ namespace SMARTONEB
 
             // loadOrReset is set while profiles are loaded into the form and restored on every way
             // out, the early returns on bad profiles included.
-            bool value = loadOrReset;
+            bool saveLoadOrReset = loadOrReset;
             loadOrReset = true;
 
             using (FileStream BHist = File.OpenRead("C:/Taltevia/Files/History.bhist2"))
             using (FileStream THist = File.OpenRead("C:/Taltevia/Files/History.thist2"))
             {
                 // The history files are checked for consistency. Text lines of History.thist2 are
-                // counted into BHistCount, and fileReadBuffer-sized blocks of History.bhist2 are
-                // counted into THistCount. foundHistoryMisMatch is true when the two counts agree,
+                // counted into thistLineCount, and fileReadBuffer-sized blocks of History.bhist2 are
+                // counted into bhistBlockCount. historyCountsMatch is true when the two counts agree,
                 // and only then is the history shown. Two empty files count as 0 and 0, so they
                 // pass.
                 using (StreamReader file = new StreamReader(THist, true))
                     while ((file.ReadLine()) != null)
-                        BHistCount++;
+                        thistLineCount++;
 
                 using (BinaryReader Bstream = new BinaryReader(BHist))
                     while (Bstream.Read(fileReadBuffer, 0, fileReadBuffer.Length) != 0)
                     {
                         Array.Clear(fileReadBuffer, 0, fileReadBuffer.Length);
-                        THistCount++;
+                        bhistBlockCount++;
                     }
 
-                if (BHistCount == THistCount)
-                    foundHistoryMisMatch = true;
+                if (thistLineCount == bhistBlockCount)
+                    historyCountsMatch = true;
             }
             
             // On disagreement, both files are kept as .bak, overwriting any earlier backups, and
             // replaced with empty files. History then starts afresh, with both counts at 0.
-            if (!foundHistoryMisMatch)
+            if (!historyCountsMatch)
             {
                 if (File.Exists("C:/Taltevia/Files/History.bhist2.bak"))
                     File.Delete("C:/Taltevia/Files/History.bhist2.bak");
@@ -354,7 +354,7 @@ namespace SMARTONEB
 
                 MessageBox.Show("History Files have been damaged or\nincorrectly modified.\n\nHistory files will be renamed *.bak", "Warning",
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                loadOrReset = value;
+                loadOrReset = saveLoadOrReset;
             }
             else
             {
@@ -367,7 +367,7 @@ namespace SMARTONEB
                             // index n starts at byte n * 95, so index 3 starts at byte 285.
                             BHist.Seek(newForm.count * 95, SeekOrigin.Begin);
 
-                            using (BinaryReader Bsream = new BinaryReader(BHist))
+                            using (BinaryReader Bstream = new BinaryReader(BHist))
                                 BHist.Read(fileReadBuffer, 0, 95);
 
                             BHist.Close();
@@ -381,76 +381,76 @@ namespace SMARTONEB
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                             newMessageMessBox.Hide();
                             Refresh();
-                            loadOrReset = value;
+                            loadOrReset = saveLoadOrReset;
                             return;
                         }
 
                         // Record layout checked in turn: bytes 1-36 OpConfig, bytes 37-63 Motion,
                         // bytes 71-87 Accum/Count and bytes 88-91 Accelerometer. Each block is
-                        // copied into a resized OpConfig and validated before the record is
+                        // copied into a resized blockBytes and validated before the record is
                         // applied.
-                        byte[] OpConfig = new byte[36];
+                        byte[] blockBytes = new byte[36];
 
-                        Array.Clear(OpConfig, 0, OpConfig.Length);
-                        Array.ConstrainedCopy(fileReadBuffer, 1, OpConfig, 0, OpConfig.Length);
+                        Array.Clear(blockBytes, 0, blockBytes.Length);
+                        Array.ConstrainedCopy(fileReadBuffer, 1, blockBytes, 0, blockBytes.Length);
 
-                        if (!parameterChecking(OpConfig, "OpConfig"))
+                        if (!parameterChecking(blockBytes, "OpConfig"))
                         {
                             MessageBox.Show("Configuration file\nhas invalid parameters", "Error",
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                             newMessageMessBox.Hide();
                             Refresh();
-                            loadOrReset = value;
+                            loadOrReset = saveLoadOrReset;
                             return;
                         }
 
-                        Array.Resize(ref OpConfig, 27); //what was motion
-                        Array.Clear(OpConfig, 0, OpConfig.Length);
-                        Array.ConstrainedCopy(fileReadBuffer, 37, OpConfig, 0, OpConfig.Length);
+                        Array.Resize(ref blockBytes, 27); //what was motion
+                        Array.Clear(blockBytes, 0, blockBytes.Length);
+                        Array.ConstrainedCopy(fileReadBuffer, 37, blockBytes, 0, blockBytes.Length);
 
                         // A valid motion block only gives a warning when B and C products are both
                         // present. The next check still rejects an invalid block.
-                        if (parameterChecking(OpConfig, "Motion"))
+                        if (parameterChecking(blockBytes, "Motion"))
                         {
                             if (_areAnySmartOneB && _areAnySmartOneC)
                                 displayMessage(mixedProductsWithMotion, mixedProductsWithMotionTitle);
                         }
 
-                        if (!parameterChecking(OpConfig, "Motion"))
+                        if (!parameterChecking(blockBytes, "Motion"))
                         {
                             MessageBox.Show("Configuration file\nhas invalid parameters", "Error",
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                             newMessageMessBox.Hide();
                             Refresh();
-                            loadOrReset = value;
+                            loadOrReset = saveLoadOrReset;
                             return;
                         }
 
-                        Array.Resize(ref OpConfig, 17); //what was accumcount
-                        Array.Clear(OpConfig, 0, OpConfig.Length);
-                        Array.ConstrainedCopy(fileReadBuffer, 71, OpConfig, 0, OpConfig.Length);
+                        Array.Resize(ref blockBytes, 17); //what was accumcount
+                        Array.Clear(blockBytes, 0, blockBytes.Length);
+                        Array.ConstrainedCopy(fileReadBuffer, 71, blockBytes, 0, blockBytes.Length);
 
-                        if (!parameterChecking(OpConfig, "Accum/Count"))
+                        if (!parameterChecking(blockBytes, "Accum/Count"))
                         {
                             MessageBox.Show("Configuration file\nhas invalid parameters", "Error",
                                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                             newMessageMessBox.Hide();
                             Refresh();
-                            loadOrReset = value;
+                            loadOrReset = saveLoadOrReset;
                             return;
                         }
 
-                        Array.Resize(ref OpConfig, 4);
-                        Array.Clear(OpConfig, 0, OpConfig.Length);
-                        Array.ConstrainedCopy(fileReadBuffer, 88, OpConfig, 0, OpConfig.Length);
+                        Array.Resize(ref blockBytes, 4);
+                        Array.Clear(blockBytes, 0, blockBytes.Length);
+                        Array.ConstrainedCopy(fileReadBuffer, 88, blockBytes, 0, blockBytes.Length);
 
-                        if (!parameterChecking(OpConfig, "Accelerometer"))
+                        if (!parameterChecking(blockBytes, "Accelerometer"))
                         {
                             MessageBox.Show("Configuration file\nhas invalid parameters", "Error",
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                             newMessageMessBox.Hide();
                             Refresh();
-                            loadOrReset = value;
+                            loadOrReset = saveLoadOrReset;
                             return;
                         }
 
@@ -483,7 +483,7 @@ namespace SMARTONEB
                         IsOldParameter1 = false;
                     }
 
-                loadOrReset = value;
+                loadOrReset = saveLoadOrReset;
             }
 
         }

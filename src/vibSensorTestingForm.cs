@@ -120,9 +120,9 @@ namespace SMARTONEB
                                 logWrite.generalLogWriting(error + "," + comPorts[i]);
                                 continue;
                             }
-                            byte[] newxy = new byte[21];
-                            Array.ConstrainedCopy(RXBuffer, 3, newxy, 0, newxy.Length);
-                            state.UpdateVariables(newxy);
+                            byte[] statePayload = new byte[21];
+                            Array.ConstrainedCopy(RXBuffer, 3, statePayload, 0, statePayload.Length);
+                            state.UpdateVariables(statePayload);
 
                             if (firstState[i] == null)
                                 firstState[i] = state.Clone() as cQueryStateResponse;

@@ -6,15 +6,15 @@ namespace SMARTONEB
     public partial class geminiConfigToolForm : System.Windows.Forms.Form
     {
         private delegate void SetDeviceCallback(bool newBool);
-        private delegate void SetIntCallback( int lcl3 );
-        private delegate void SetIntCallback2( int lcl, int lcl2 );
+        private delegate void SetIntCallback( int myInt );
+        private delegate void SetIntCallback2( int myInt, int myDivisor );
 
         /// <summary>
         /// Static, so these values are shared by every instance of the form.
         /// </summary>
         static int num = 14, num2 = 18;
         
-        private delegate void SetListViewCallback(ListViewItem newliv);
+        private delegate void SetListViewCallback(ListViewItem lvi);
 
         private delegate void displayMessageCallback(string text, string title);
 

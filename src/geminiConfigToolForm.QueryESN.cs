@@ -46,12 +46,12 @@ namespace SMARTONEB
 
                 foreach (ManagementObject queryObj in portNames)
                 {
-                    var s = queryObj["InstanceName"].ToString();
-                    var a = queryObj["Active"].ToString();
+                    var instanceName = queryObj["InstanceName"].ToString();
+                    var active = queryObj["Active"].ToString();
 
                     // Only active ports whose instance name carries this USB vendor/product pair
                     // are kept. Any other serial port on the machine is ignored.
-                    if (s.Contains("Vid_067b&Pid_2303") && a.Contains("True")) //It's possible to add .Contains("Vid_067b&Pid_2303&MI_00") for additional filtering.
+                    if (instanceName.Contains("Vid_067b&Pid_2303") && active.Contains("True")) //It's possible to add .Contains("Vid_067b&Pid_2303&MI_00") for additional filtering.
                     {
                         thisCOMSArray[index] = queryObj["PortName"].ToString();
                         index++;
@@ -115,8 +115,8 @@ namespace SMARTONEB
                 return;
             }
             var i = 0;
-            var xx = 0;
-            byte stopCount = 0;
+            var duplicateCount = 0;
+            byte errorCount = 0;
 
             //find any repeated entries and then sort/remove them
 
@@ -127,14 +127,14 @@ namespace SMARTONEB
                     if (thesePorts[i] == thesePorts[i - 1])
                     {
                         thesePorts[i] = "DDDDDD";
-                        xx++;
+                        duplicateCount++;
                     }
                 }
             }
-            if (xx > 0)
+            if (duplicateCount > 0)
             {
                 Array.Sort(thesePorts, StringLogicalComparer.Default);
-                Array.Resize(ref thesePorts, thesePorts.Length - xx);
+                Array.Resize(ref thesePorts, thesePorts.Length - duplicateCount);
             }
             sCOMSError.setArraySize(thesePorts.Length);
             if (_shouldStop)
@@ -150,8 +150,8 @@ namespace SMARTONEB
             var CP = 0;
             uint tempESN = 0;
             var _isSmartOneC = false;
-            byte i2 = 0;
-            var nextNum = 0;
+            byte readBufferIndex = 0;
+            var variableBytes = 0;
             var nextpass = false;
 
 
@@ -162,7 +162,7 @@ namespace SMARTONEB
 
             sCOMSError.Clear();
             sCOMSError.setArraySize(thisLength);
-            stopCount = 0;
+            errorCount = 0;
 
 
             // Progress budget is 3 units per port. Example: 4 ports give 12 units and a ratio of
@@ -217,7 +217,7 @@ namespace SMARTONEB
 
 
 
-                            i2 = 0;
+                            readBufferIndex = 0;
                             // A lone 0xAA is sent first, then the full command after a 50 ms gap.
                             // The second pass sends only the full command.
                             esnSerialPort.Write(get_esn, 0, 1); //send one 0xAA for "ESN attention"
@@ -229,23 +229,23 @@ namespace SMARTONEB
 
                             while (!nextpass)
                             {
-                                esnSerialPort.Read(RXBuffer, i2++, 1);
+                                esnSerialPort.Read(RXBuffer, readBufferIndex++, 1);
 
                                 if ((RXBuffer[0]) == 0xAA)
                                 {
-                                    if (i2 >= 2)
+                                    if (readBufferIndex >= 2)
                                     {
-                                        if (i2 == 2)
+                                        if (readBufferIndex == 2)
                                         {
-                                            nextNum = RXBuffer[1] - 5;
+                                            variableBytes = RXBuffer[1] - 5;
                                         }
 
-                                        // A length byte above 50 (nextNum > 45) ends the read at
+                                        // A length byte above 50 (variableBytes > 45) ends the read at
                                         // once. This keeps a corrupt length from driving reads
                                         // past the end of RXBuffer.
-                                        if (nextNum > 45)
+                                        if (variableBytes > 45)
                                         {
-                                            i2 = 0;
+                                            readBufferIndex = 0;
                                             nextpass = true;
                                         }
                                         else
@@ -255,9 +255,9 @@ namespace SMARTONEB
                                             // A length byte of 0 never satisfies this test. The
                                             // loop then runs until the 3000 ms ReadTimeout throws,
                                             // and the outer catch records the port as failed.
-                                            if ((RXBuffer[1] > 0) && (i2 >= RXBuffer[1]))
+                                            if ((RXBuffer[1] > 0) && (readBufferIndex >= RXBuffer[1]))
                                             {
-                                                i2 = 0;
+                                                readBufferIndex = 0;
                                                 nextpass = true;
                                             }
                                         }
@@ -268,7 +268,7 @@ namespace SMARTONEB
                                 }
                                 else
                                 {
-                                    i2 = 0;
+                                    readBufferIndex = 0;
                                 }
                             }
 
@@ -285,10 +285,10 @@ namespace SMARTONEB
                                 {
                                     if (RXBuffer[2] != get_esn_cp[2])
                                     {
-                                        // stopCount indexes sErrorCOMsArray. Each failure appends
+                                        // errorCount indexes sErrorCOMsArray. Each failure appends
                                         // the port name, so a port can appear there more than
                                         // once.
-                                        sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                        sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                         sCOMSError.sCRCErrorFlag = true;
                                         errorLogWrite("|ESN| Response Error -> 0x" + get_esn_cp[2].ToString("X"), thesePorts[CP]);
                                     }
@@ -297,7 +297,7 @@ namespace SMARTONEB
                                 else
                                 {
 
-                                    sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                    sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                     sCOMSError.sCRCErrorFlag = true;
                                     errorLogWrite("CRC Error -> 0x" + get_esn_cp[2].ToString("X"), thesePorts[CP]);
                                 }
@@ -305,7 +305,7 @@ namespace SMARTONEB
                             }
                             else
                             {
-                                sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                 sCOMSError.sCRCErrorFlag = true;
                                 errorLogWrite("*Command Error -> 0x" + get_esn_cp[2].ToString("X"), thesePorts[CP]);
                             }
@@ -324,21 +324,21 @@ namespace SMARTONEB
                                 // RXBuffer is cleared.
                                 tempESN = Convert.ToUInt32((RXBuffer[3] << 24) + (RXBuffer[4] << 16) + (RXBuffer[5] << 8) + RXBuffer[6]);
 
-                                var test1 = new String[18];
+                                var hexBytes = new String[18];
 
 
                                 for (var j = 0; j < 8; j++)
                                 {
-                                    test1[j] = RXBuffer[j].ToString("X2");
+                                    hexBytes[j] = RXBuffer[j].ToString("X2");
                                 }
-                                if (engrVersion) logWrite.generalLogWriting(" :: " + test1[0] + test1[1] + test1[2] + test1[3] + test1[4] + test1[5] + test1[6] + test1[7]);
+                                if (engrVersion) logWrite.generalLogWriting(" :: " + hexBytes[0] + hexBytes[1] + hexBytes[2] + hexBytes[3] + hexBytes[4] + hexBytes[5] + hexBytes[6] + hexBytes[7]);
 
                                 // The buffer is cleared before the firmware query, so stale ESN
                                 // bytes cannot satisfy the 0xAA check of the next frame.
                                 Array.Clear(RXBuffer, 0, RXBuffer.Length);
                                 for (var j = 0; j < 8; j++)
                                 {
-                                    test1[j] = RXBuffer[j].ToString("X2");
+                                    hexBytes[j] = RXBuffer[j].ToString("X2");
                                 }
                                 while (RXBuffer[0] == 0xAA)
                                 {
@@ -356,34 +356,34 @@ namespace SMARTONEB
 
 
                                     esnSerialPort.ReadTimeout = 3000;
-                                    i2 = 0;
+                                    readBufferIndex = 0;
 
 
                                     esnSerialPort.Write(get_FW_version, 0, (int)get_FW_version[1]);
 
                                     while (!nextpass)
                                     {
-                                        esnSerialPort.Read(RXBuffer, i2++, 1);
+                                        esnSerialPort.Read(RXBuffer, readBufferIndex++, 1);
                                         if ((RXBuffer[0]) == 0xAA)
                                         {
-                                            if (i2 >= 2)
+                                            if (readBufferIndex >= 2)
                                             {
-                                                if (i2 == 2)
+                                                if (readBufferIndex == 2)
                                                 {
-                                                    nextNum = RXBuffer[1] - 5;
+                                                    variableBytes = RXBuffer[1] - 5;
                                                 }
 
-                                                if (nextNum > 45)
+                                                if (variableBytes > 45)
                                                 {
-                                                    i2 = 0;
+                                                    readBufferIndex = 0;
                                                     nextpass = true;
                                                 }
                                                 else
                                                 {
 
-                                                    if ((RXBuffer[1] > 0) && (i2 >= RXBuffer[1]))
+                                                    if ((RXBuffer[1] > 0) && (readBufferIndex >= RXBuffer[1]))
                                                     {
-                                                        i2 = 0;
+                                                        readBufferIndex = 0;
                                                         nextpass = true;
                                                     }
                                                 }
@@ -391,12 +391,12 @@ namespace SMARTONEB
 
 
                                         }
-                                        else i2 = 0;
+                                        else readBufferIndex = 0;
                                     }
 
                                     for (var j = 0; j < 8; j++)
                                     {
-                                        test1[j] = RXBuffer[j].ToString("X2");
+                                        hexBytes[j] = RXBuffer[j].ToString("X2");
                                     }
 
                                     // Three firmware reply lengths are accepted. 9 bytes carries
@@ -408,7 +408,7 @@ namespace SMARTONEB
                                         {
                                             if (RXBuffer[2] != get_FW_version[2])
                                             {
-                                                sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                                sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                                 sCOMSError.sCRCErrorFlag = true;
                                                 errorLogWrite("|FW|9| Response Error -> 0x" + get_FW_version[2].ToString("X"), thesePorts[CP]);
                                             }
@@ -424,7 +424,7 @@ namespace SMARTONEB
                                         }
                                         else
                                         {
-                                            sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                            sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                             sCOMSError.sCRCErrorFlag = true;
                                             errorLogWrite("|FW| CRC Error -> 0x" + get_FW_version[2].ToString("X"), thesePorts[CP]);
                                         }
@@ -435,7 +435,7 @@ namespace SMARTONEB
                                         {
                                             if (RXBuffer[2] != get_FW_version[2])
                                             {
-                                                sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                                sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                                 sCOMSError.sCRCErrorFlag = true;
                                                 errorLogWrite("|FW|| Response Error -> 0x" + get_FW_version[2].ToString("X"), thesePorts[CP]);
                                             }
@@ -449,7 +449,7 @@ namespace SMARTONEB
                                         }
                                         else
                                         {
-                                            sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                            sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                             sCOMSError.sCRCErrorFlag = true;
                                             errorLogWrite("||FW| CRC Error -> 0x" + get_FW_version[2].ToString("X"), thesePorts[CP]);
                                         }
@@ -460,7 +460,7 @@ namespace SMARTONEB
                                         {
                                             if (RXBuffer[2] != get_FW_version[2])
                                             {
-                                                sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                                sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                                 sCOMSError.sCRCErrorFlag = true;
                                                 errorLogWrite("|FW| Response Error -> 0x" + get_FW_version[2].ToString("X"), thesePorts[CP]);
                                             }
@@ -474,21 +474,21 @@ namespace SMARTONEB
                                         }
                                         else
                                         {
-                                            sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                            sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                             sCOMSError.sCRCErrorFlag = true;
                                             errorLogWrite("||FW| CRC Error -> 0x" + get_FW_version[2].ToString("X"), thesePorts[CP]);
                                         }
                                     }
                                     else
                                     {
-                                        sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                        sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                         sCOMSError.sCRCErrorFlag = true;
                                         errorLogWrite("|FW| Command Error -> 0x" + get_FW_version[2].ToString("X"), thesePorts[CP]);
                                     }
                                 }
                                 else
                                 {
-                                    sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                    sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                     sCOMSError.sCRCErrorFlag = true;
                                     errorLogWrite("*FW Invalid Error -> 0x" + get_FW_version[2].ToString("X"), thesePorts[CP]);
                                 }
@@ -511,33 +511,33 @@ namespace SMARTONEB
                                     System.Threading.Thread.Sleep(1000);
 
                                     esnSerialPort.ReadTimeout = 3000;
-                                    i2 = 0;
+                                    readBufferIndex = 0;
 
                                     esnSerialPort.Write(get_HW_version, 0, (int)get_HW_version[1]);
 
                                     while (!nextpass)
                                     {
-                                        esnSerialPort.Read(RXBuffer, i2++, 1);
+                                        esnSerialPort.Read(RXBuffer, readBufferIndex++, 1);
                                         if ((RXBuffer[0]) == 0xAA)
                                         {
-                                            if (i2 >= 2)
+                                            if (readBufferIndex >= 2)
                                             {
-                                                if (i2 == 2)
+                                                if (readBufferIndex == 2)
                                                 {
-                                                    nextNum = RXBuffer[1] - 5;
+                                                    variableBytes = RXBuffer[1] - 5;
                                                 }
 
-                                                if (nextNum > 45)
+                                                if (variableBytes > 45)
                                                 {
-                                                    i2 = 0;
+                                                    readBufferIndex = 0;
                                                     nextpass = true;
                                                 }
                                                 else
                                                 {
 
-                                                    if ((RXBuffer[1] > 0) && (i2 >= RXBuffer[1]))
+                                                    if ((RXBuffer[1] > 0) && (readBufferIndex >= RXBuffer[1]))
                                                     {
-                                                        i2 = 0;
+                                                        readBufferIndex = 0;
                                                         nextpass = true;
                                                     }
                                                 }
@@ -545,7 +545,7 @@ namespace SMARTONEB
 
 
                                         }
-                                        else i2 = 0;
+                                        else readBufferIndex = 0;
 
                                     }
                                     // A 6-byte ACK carries the hardware version in byte 3. Version
@@ -556,7 +556,7 @@ namespace SMARTONEB
                                         {
                                             if (RXBuffer[2] != get_HW_version[2])
                                             {
-                                                sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                                sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                                 sCOMSError.sCRCErrorFlag = true;
                                                 errorLogWrite("|HW| Response Error -> 0x" + get_HW_version[2].ToString("X"), thesePorts[CP]);
                                             }
@@ -572,7 +572,7 @@ namespace SMARTONEB
                                         }
                                         else
                                         {
-                                            sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                            sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                             sCOMSError.sCRCErrorFlag = true;
                                             errorLogWrite("|HW| CRC Error -> 0x" + get_HW_version[2].ToString("X"), thesePorts[CP]);
                                         }
@@ -598,7 +598,7 @@ namespace SMARTONEB
                                     }
                                     else
                                     {
-                                        sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                        sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                         sCOMSError.sCRCErrorFlag = true;
                                         errorLogWrite("|HW| Command Error -> 0x" + get_esn_cp[2].ToString("X"), thesePorts[CP]);
                                     }
@@ -606,7 +606,7 @@ namespace SMARTONEB
                                 }
                                 else
                                 {
-                                    sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                    sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                     sCOMSError.sCRCErrorFlag = true;
                                     errorLogWrite("|HW| ESN Invalid Error -> 0x" + get_esn_cp[2].ToString("X"), thesePorts[CP]);
                                 }
@@ -629,33 +629,33 @@ namespace SMARTONEB
                                     System.Threading.Thread.Sleep(1000);
 
                                     esnSerialPort.ReadTimeout = 3000;
-                                    i2 = 0;
+                                    readBufferIndex = 0;
 
                                     esnSerialPort.Write(get_ADC_version, 0, (int)get_ADC_version[1]);
 
                                     while (!nextpass)
                                     {
-                                        esnSerialPort.Read(RXBuffer, i2++, 1);
+                                        esnSerialPort.Read(RXBuffer, readBufferIndex++, 1);
                                         if ((RXBuffer[0]) == 0xAA)
                                         {
-                                            if (i2 >= 2)
+                                            if (readBufferIndex >= 2)
                                             {
-                                                if (i2 == 2)
+                                                if (readBufferIndex == 2)
                                                 {
-                                                    nextNum = RXBuffer[1] - 5;
+                                                    variableBytes = RXBuffer[1] - 5;
                                                 }
 
-                                                if (nextNum > 45)
+                                                if (variableBytes > 45)
                                                 {
-                                                    i2 = 0;
+                                                    readBufferIndex = 0;
                                                     nextpass = true;
                                                 }
                                                 else
                                                 {
 
-                                                    if ((RXBuffer[1] > 0) && (i2 >= RXBuffer[1]))
+                                                    if ((RXBuffer[1] > 0) && (readBufferIndex >= RXBuffer[1]))
                                                     {
-                                                        i2 = 0;
+                                                        readBufferIndex = 0;
                                                         nextpass = true;
                                                     }
                                                 }
@@ -663,7 +663,7 @@ namespace SMARTONEB
 
 
                                         }
-                                        else i2 = 0;
+                                        else readBufferIndex = 0;
 
                                     }
                                     // The ADC reply must be 8 bytes. The reading is bytes 4 (high)
@@ -674,7 +674,7 @@ namespace SMARTONEB
                                         {
                                             if (RXBuffer[2] != get_ADC_version[2])
                                             {
-                                                sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                                sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                                 sCOMSError.sCRCErrorFlag = true;
                                                 errorLogWrite("Response Error -> 0x" + get_esn_cp[2].ToString("X"), thesePorts[CP]);
                                             }
@@ -692,14 +692,14 @@ namespace SMARTONEB
                                         }
                                         else
                                         {
-                                            sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                            sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                             sCOMSError.sCRCErrorFlag = true;
                                             errorLogWrite("|adc| CRC Error -> 0x" + get_esn_cp[2].ToString("X"), thesePorts[CP]);
                                         }
                                     }
                                     else
                                     {
-                                        sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                        sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                         sCOMSError.sCRCErrorFlag = true;
                                         errorLogWrite("|adc| Command Error -> 0x" + get_esn_cp[2].ToString("X"), thesePorts[CP]);
                                     }
@@ -707,7 +707,7 @@ namespace SMARTONEB
                                 }
                                 else
                                 {
-                                    sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                    sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                     sCOMSError.sCRCErrorFlag = true;
                                     errorLogWrite("|adc| ESN Invalid Error -> 0x" + get_esn_cp[2].ToString("X"), thesePorts[CP]);
                                 }
@@ -778,7 +778,7 @@ namespace SMARTONEB
                     }
                     catch (Exception ex)
                     {
-                        sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                        sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                         sCOMSError.sCRCErrorFlag = true;
                         errorLogWrite("|7915| Exception -> " + ex.Message, thesePorts[CP]);
                         progressBarIncrement(1, Convert.ToInt32(progressBarHolder));
@@ -844,10 +844,10 @@ namespace SMARTONEB
             index = 0;
             // Only non-null entries are copied. nextpass records whether any failure exists, and
             // so whether a retry pass runs at all.
-            foreach (var serialPort in sCOMSError.sErrorCOMsArray)
+            foreach (var errorCOM in sCOMSError.sErrorCOMsArray)
             {
 
-                var s = serialPort as String;
+                var s = errorCOM as String;
                 if (s != null)
                 {
                     thesePorts[index] = s;
@@ -897,15 +897,15 @@ namespace SMARTONEB
                         CP = 0;
                         tempESN = 0;
 
-                        i2 = 0;
-                        nextNum = 0;
+                        readBufferIndex = 0;
+                        variableBytes = 0;
 
                         nextpass = false;
 
                         var tempLength = thesePorts.Length;
 
 
-                        var serialPort = new SerialPort(thesePorts[CP], 9600, Parity.None, 8, StopBits.One);
+                        var serialPort = new SerialPort(thesePorts[CP], baud_rate, Parity.None, 8, StopBits.One);
 
                         try
                         {
@@ -943,39 +943,39 @@ namespace SMARTONEB
 
 
 
-                                            i2 = 0;
+                                            readBufferIndex = 0;
                                             serialPort.Write(get_esn_cp, 0, (int)get_esn_cp[1]);
                                             serialPort.ReadTimeout = 3000;
 
                                             while (!nextpass)
                                             {
-                                                serialPort.Read(RXBuffer, i2++, 1);
+                                                serialPort.Read(RXBuffer, readBufferIndex++, 1);
                                                 if ((RXBuffer[0]) == 0xAA)
                                                 {
-                                                    if (i2 >= 2)
+                                                    if (readBufferIndex >= 2)
                                                     {
-                                                        if (i2 == 2)
+                                                        if (readBufferIndex == 2)
                                                         {
-                                                            nextNum = RXBuffer[1] - 5;
+                                                            variableBytes = RXBuffer[1] - 5;
                                                         }
 
-                                                        if (nextNum > 45)
+                                                        if (variableBytes > 45)
                                                         {
-                                                            i2 = 0;
+                                                            readBufferIndex = 0;
                                                             nextpass = true;
                                                         }
                                                         else
                                                         {
 
-                                                            if ((RXBuffer[1] > 0) && (i2 >= RXBuffer[1]))
+                                                            if ((RXBuffer[1] > 0) && (readBufferIndex >= RXBuffer[1]))
                                                             {
-                                                                i2 = 0;
+                                                                readBufferIndex = 0;
                                                                 nextpass = true;
                                                             }
                                                         }
                                                     }
                                                 }
-                                                else i2 = 0;
+                                                else readBufferIndex = 0;
                                             }
 
                                             // The retry pass checks ESN, firmware and hardware
@@ -986,7 +986,7 @@ namespace SMARTONEB
                                                 {
                                                     if (RXBuffer[2] != get_esn_cp[2])
                                                     {
-                                                        sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                                        sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                                         sCOMSError.sCRCErrorFlag = true;
                                                         errorLogWrite("Response Error -> 0x" + RXBuffer[2].ToString("X"), thesePorts[CP]);
                                                     }
@@ -995,7 +995,7 @@ namespace SMARTONEB
                                                 else
                                                 {
 
-                                                    sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                                    sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                                     sCOMSError.sCRCErrorFlag = true;
                                                     errorLogWrite("CRC Error -> 0x" + RXBuffer[2].ToString("X"), thesePorts[CP]);
                                                 }
@@ -1004,7 +1004,7 @@ namespace SMARTONEB
                                             else
                                             {
 
-                                                sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                                sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                                 errorLogWrite("|ESN| Command Error ---> 0x" + RXBuffer[2].ToString("X"), thesePorts[CP]);
                                                 sCOMSError.sCRCErrorFlag = true;
                                             }
@@ -1032,49 +1032,49 @@ namespace SMARTONEB
 
                                                     serialPort.ReadTimeout = 3000;
 
-                                                    i2 = 0;
+                                                    readBufferIndex = 0;
 
 
 
                                                     serialPort.Write(get_FW_version, 0, (int)get_FW_version[1]);
                                                     while (!nextpass)
                                                     {
-                                                        serialPort.Read(RXBuffer, i2++, 1);
+                                                        serialPort.Read(RXBuffer, readBufferIndex++, 1);
                                                         if ((RXBuffer[0]) == 0xAA)
                                                         {
-                                                            if (i2 >= 2)
+                                                            if (readBufferIndex >= 2)
                                                             {
-                                                                if (i2 == 2)
+                                                                if (readBufferIndex == 2)
                                                                 {
-                                                                    nextNum = RXBuffer[1] - 5;
+                                                                    variableBytes = RXBuffer[1] - 5;
                                                                 }
 
-                                                                if (nextNum > 45)
+                                                                if (variableBytes > 45)
                                                                 {
-                                                                    i2 = 0;
+                                                                    readBufferIndex = 0;
                                                                     nextpass = true;
                                                                 }
                                                                 else
                                                                 {
-                                                                    if ((RXBuffer[1] > 0) && (i2 >= RXBuffer[1]))
+                                                                    if ((RXBuffer[1] > 0) && (readBufferIndex >= RXBuffer[1]))
                                                                     {
-                                                                        i2 = 0;
+                                                                        readBufferIndex = 0;
                                                                         nextpass = true;
                                                                     }
                                                                 }
                                                             }
                                                         }
-                                                        else i2 = 0;
+                                                        else readBufferIndex = 0;
                                                     }
 
-                                                    var test1 = new String[18];
+                                                    var hexBytes = new String[18];
 
                                                     for (var j = 0; j < 8; j++)
                                                     {
-                                                        test1[j] = RXBuffer[j].ToString("X2");
+                                                        hexBytes[j] = RXBuffer[j].ToString("X2");
                                                     }
 
-                                                    if (engrVersion) logWrite.generalLogWriting("|8178| FW " + test1[0] + test1[1] + test1[2] + test1[3] + test1[4] + test1[5] + test1[6] + test1[7]);
+                                                    if (engrVersion) logWrite.generalLogWriting("|8178| FW " + hexBytes[0] + hexBytes[1] + hexBytes[2] + hexBytes[3] + hexBytes[4] + hexBytes[5] + hexBytes[6] + hexBytes[7]);
 
                                                     if (RXBuffer[1] == 0x09)
                                                     {
@@ -1083,7 +1083,7 @@ namespace SMARTONEB
                                                             //Bytes are "equal"
                                                             if (RXBuffer[2] != get_FW_version[2])
                                                             {
-                                                                sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                                                sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                                                 sCOMSError.sCRCErrorFlag = true;
                                                                 errorLogWrite("Response Error -> 0x" + RXBuffer[2].ToString("X"), thesePorts[CP]);
                                                             }
@@ -1099,7 +1099,7 @@ namespace SMARTONEB
                                                         }
                                                         else
                                                         {
-                                                            sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                                            sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                                             sCOMSError.sCRCErrorFlag = true;
                                                             errorLogWrite("CRC Error -> 0x" + RXBuffer[2].ToString("X"), thesePorts[CP]);
                                                         }
@@ -1111,7 +1111,7 @@ namespace SMARTONEB
                                                             //Bytes are "equal"
                                                             if (RXBuffer[2] != get_FW_version[2])
                                                             {
-                                                                sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                                                sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                                                 sCOMSError.sCRCErrorFlag = true;
                                                                 errorLogWrite("|FW8| Response Error -> 0x" + get_FW_version[2].ToString("X"), thesePorts[CP]);
                                                             }
@@ -1126,7 +1126,7 @@ namespace SMARTONEB
                                                         }
                                                         else
                                                         {
-                                                            sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                                            sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                                             sCOMSError.sCRCErrorFlag = true;
                                                             errorLogWrite("||FW| CRC Error -> 0x" + get_FW_version[2].ToString("X"), thesePorts[CP]);
                                                         }
@@ -1138,7 +1138,7 @@ namespace SMARTONEB
                                                             //Bytes are "equal"
                                                             if (RXBuffer[2] != get_FW_version[2])
                                                             {
-                                                                sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                                                sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                                                 sCOMSError.sCRCErrorFlag = true;
                                                                 errorLogWrite("|FW8| Response Error -> 0x" + get_FW_version[2].ToString("X"), thesePorts[CP]);
                                                             }
@@ -1156,21 +1156,21 @@ namespace SMARTONEB
                                                         }
                                                         else
                                                         {
-                                                            sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                                            sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                                             sCOMSError.sCRCErrorFlag = true;
                                                             errorLogWrite("||FW| CRC Error -> 0x" + get_FW_version[2].ToString("X"), thesePorts[CP]);
                                                         }
                                                     }
                                                     else
                                                     {
-                                                        sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                                        sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                                         sCOMSError.sCRCErrorFlag = true;
                                                         errorLogWrite("/FW/ Command Error x-> 0x" + RXBuffer[2].ToString("X"), thesePorts[CP]);
                                                     }
                                                 }
                                                 else
                                                 {
-                                                    sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                                    sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                                     sCOMSError.sCRCErrorFlag = true;
                                                     errorLogWrite("/FW/ ESN Invalid Error -> 0x" + RXBuffer[2].ToString("X"), thesePorts[CP]);
 
@@ -1192,7 +1192,7 @@ namespace SMARTONEB
                                                     System.Threading.Thread.Sleep(1000);
 
                                                     serialPort.ReadTimeout = 3000;
-                                                    i2 = 0;
+                                                    readBufferIndex = 0;
 
 
                                                     serialPort.Write(get_HW_version, 0, (int)get_HW_version[1]);
@@ -1200,26 +1200,26 @@ namespace SMARTONEB
 
                                                     while (!nextpass)
                                                     {
-                                                        serialPort.Read(RXBuffer, i2++, 1);
+                                                        serialPort.Read(RXBuffer, readBufferIndex++, 1);
                                                         if ((RXBuffer[0]) == 0xAA)
                                                         {
-                                                            if (i2 >= 2)
+                                                            if (readBufferIndex >= 2)
                                                             {
-                                                                if (i2 == 2)
+                                                                if (readBufferIndex == 2)
                                                                 {
-                                                                    nextNum = RXBuffer[1] - 5;
+                                                                    variableBytes = RXBuffer[1] - 5;
                                                                 }
-                                                                if (nextNum > 45)
+                                                                if (variableBytes > 45)
                                                                 {
-                                                                    i2 = 0;
+                                                                    readBufferIndex = 0;
                                                                     nextpass = true;
                                                                 }
                                                                 else
                                                                 {
 
-                                                                    if ((RXBuffer[1] > 0) && (i2 >= RXBuffer[1]))
+                                                                    if ((RXBuffer[1] > 0) && (readBufferIndex >= RXBuffer[1]))
                                                                     {
-                                                                        i2 = 0;
+                                                                        readBufferIndex = 0;
                                                                         nextpass = true;
                                                                     }
                                                                 }
@@ -1227,7 +1227,7 @@ namespace SMARTONEB
 
 
                                                         }
-                                                        else i2 = 0;
+                                                        else readBufferIndex = 0;
 
                                                     }
                                                     if (RXBuffer[1] == 0x06)
@@ -1236,7 +1236,7 @@ namespace SMARTONEB
                                                         {
                                                             if (RXBuffer[2] != get_HW_version[2])
                                                             {
-                                                                sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                                                sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                                                 sCOMSError.sCRCErrorFlag = true;
                                                                 errorLogWrite("|HW| Response Error -> 0x" + get_HW_version[2].ToString("X"), thesePorts[CP]);
                                                             }
@@ -1252,7 +1252,7 @@ namespace SMARTONEB
                                                         }
                                                         else
                                                         {
-                                                            sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                                            sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                                             sCOMSError.sCRCErrorFlag = true;
                                                             errorLogWrite("|HW| CRC Error -> 0x" + get_HW_version[2].ToString("X"), thesePorts[CP]);
                                                         }
@@ -1271,7 +1271,7 @@ namespace SMARTONEB
                                                     }
                                                     else
                                                     {
-                                                        sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                                        sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                                         sCOMSError.sCRCErrorFlag = true;
                                                         errorLogWrite("|HW| Command Error -> 0x" + get_esn_cp[2].ToString("X"), thesePorts[CP]);
                                                     }
@@ -1279,7 +1279,7 @@ namespace SMARTONEB
                                                 }
                                                 else
                                                 {
-                                                    sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                                    sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                                     sCOMSError.sCRCErrorFlag = true;
                                                     errorLogWrite("|HW| ESN Invalid Error -> 0x" + get_esn_cp[2].ToString("X"), thesePorts[CP]);
 
@@ -1367,7 +1367,7 @@ namespace SMARTONEB
                                 }
                                 catch (Exception ex)
                                 {
-                                    sCOMSError.sErrorCOMsArray[stopCount++] = thesePorts[CP];
+                                    sCOMSError.sErrorCOMsArray[errorCount++] = thesePorts[CP];
                                     sCOMSError.sCRCErrorFlag = true;
                                     errorLogWrite("|7896| Exception -> " + ex.Message, thesePorts[CP]);
                                 }
@@ -1442,13 +1442,13 @@ namespace SMARTONEB
                 progressBarValue(0);
                 return;
             }
-            var yy = 0;
+            var errorIndex = 0;
             // Copying stops at the first null. The error list must therefore contain a null after
             // its last name, or the index runs past the end.
             Array.Clear(sCOMSError.copyErrorCOMsArray, 0, sCOMSError.copyErrorCOMsArray.Length);
-            for (; sCOMSError.sErrorCOMsArray[yy] != null; yy++)
+            for (; sCOMSError.sErrorCOMsArray[errorIndex] != null; errorIndex++)
             {
-                sCOMSError.copyErrorCOMsArray[yy] = sCOMSError.sErrorCOMsArray[yy];
+                sCOMSError.copyErrorCOMsArray[errorIndex] = sCOMSError.sErrorCOMsArray[errorIndex];
             }
 
             nextpass = false;

@@ -444,12 +444,12 @@ namespace SMARTONEB
 							readBufferIndex = 0x00;
 							hideMessageBox(connectingMessageBox);
 						}
-						catch(Exception exMessage) {
+						catch(Exception ex) {
 							hideMessageBox(connectingMessageBox);
-							displayMessage(exMessage.Message, "Error 5338");
+							displayMessage(ex.Message, "Error 5338");
 							// Errors from the port, including read timeouts, end the whole
 							// sequence here; the finally still closes the port.
-							exMessage = null;
+							ex = null;
 						}
 					}
 				finally
@@ -480,9 +480,9 @@ namespace SMARTONEB
             TalteviaTimer.Stop();
             ProgOnceAlready = false;
             int serialPortCountForLogs = SerialPort.GetPortNames().Length;
-            String themajor
+            String assemblyVersion
             = Assembly.GetExecutingAssembly().GetName().Version.ToString().Substring(0, 5);
-            String version = String.Format(themajor);
+            String version = String.Format(assemblyVersion);
             logWrite.generalLogWriting("Program Version: " + version + "  | Serial ports: " + serialPortCountForLogs);
             if (serialPortCountForLogs == 0)
             {
@@ -667,12 +667,12 @@ namespace SMARTONEB
                 myAccelerometerConfig.updateSmartOneCAccelerationParameters(smartOneCAccelerometerParameters);
                 myS1CMotionConfig.updateS1CMotionCOLConfigParameters(smartOneCMotionCOLParameters);
                 updateFileWriteBuffer();
-                using(System.IO.FileStream newES = new System.IO.FileStream(geminiSaveFileDialog.FileName, System.IO.FileMode.CreateNew)) {
-                   using(System.IO.BinaryWriter newBW = new System.IO.BinaryWriter(newES)) {
+                using(System.IO.FileStream newFS = new System.IO.FileStream(geminiSaveFileDialog.FileName, System.IO.FileMode.CreateNew)) {
+                   using(System.IO.BinaryWriter newBW = new System.IO.BinaryWriter(newFS)) {
                         newBW.Write(fileWriteBuffer);
                         newBW.Close();
                     }
-                    newES.Close();
+                    newFS.Close();
                 }    
             }
         }

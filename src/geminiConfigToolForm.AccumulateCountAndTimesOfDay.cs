@@ -452,12 +452,12 @@ namespace SMARTONEB
 		}
         private void backButton_Click(object sender, EventArgs e)
 		{
-			int index = MineControl1.SelectedIndex;
-			int cnt = MineControl1.TabCount;
+			int index = mainTabControl.SelectedIndex;
+			int cnt = mainTabControl.TabCount;
 
 			// Sanity check to make sure the tab control's index is properly set
 			if (index >= cnt || index <= 0) index = 1;
-			MineControl1.SelectedIndex = index - 1;
+			mainTabControl.SelectedIndex = index - 1;
 		}
 		private void Button_MouseEnter(object sender, EventArgs e)
 		{
@@ -603,15 +603,15 @@ namespace SMARTONEB
                     // Tabs are removed before they are inserted, so switching from either standard
                     // mode never duplicates a page. The Theft layout then places inside-square,
                     // input and options at positions 1 to 3.
-                    if (MineControl1.TabPages.Contains(motionSettingsTabPage)) MineControl1.TabPages.Remove(motionSettingsTabPage);
-                    if (MineControl1.TabPages.Contains(locationMessagesTabPage)) MineControl1.TabPages.Remove(locationMessagesTabPage);
-                    if (MineControl1.TabPages.Contains(optionsTabPage)) MineControl1.TabPages.Remove(optionsTabPage);
-                    if (MineControl1.TabPages.Contains(insideSquareTabPage)) MineControl1.TabPages.Remove(insideSquareTabPage);
-                    if (MineControl1.TabPages.Contains(inputSettingsTabPage)) MineControl1.TabPages.Remove(inputSettingsTabPage);
+                    if (mainTabControl.TabPages.Contains(motionSettingsTabPage)) mainTabControl.TabPages.Remove(motionSettingsTabPage);
+                    if (mainTabControl.TabPages.Contains(locationMessagesTabPage)) mainTabControl.TabPages.Remove(locationMessagesTabPage);
+                    if (mainTabControl.TabPages.Contains(optionsTabPage)) mainTabControl.TabPages.Remove(optionsTabPage);
+                    if (mainTabControl.TabPages.Contains(insideSquareTabPage)) mainTabControl.TabPages.Remove(insideSquareTabPage);
+                    if (mainTabControl.TabPages.Contains(inputSettingsTabPage)) mainTabControl.TabPages.Remove(inputSettingsTabPage);
 
-                    MineControl1.TabPages.Insert(1, insideSquareTabPage);
-                    MineControl1.TabPages.Insert(2, inputSettingsTabPage);
-                    MineControl1.TabPages.Insert(3, optionsTabPage);
+                    mainTabControl.TabPages.Insert(1, insideSquareTabPage);
+                    mainTabControl.TabPages.Insert(2, inputSettingsTabPage);
+                    mainTabControl.TabPages.Insert(3, optionsTabPage);
                     motionModePanel.Visible = false;
 
                     if (changeOfLocationModeRadioButton.Checked == false)

@@ -520,7 +520,7 @@ namespace SMARTONEB
             // loaded parameters.
             trackingModeRadioButton.Checked = true;
             trackingModeRadioButton_Click(this, EventArgs.Empty);
-            MineControl1.SelectedIndex = 0;
+            mainTabControl.SelectedIndex = 0;
 
             updateFormParametersFromDevice(myESNVariable);
 

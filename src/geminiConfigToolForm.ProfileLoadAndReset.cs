@@ -179,7 +179,7 @@ namespace SMARTONEB
             // Setting Checked from code does not raise Click, so the handler is called by hand.
             trackingModeRadioButton_Click(this, EventArgs.Empty);
 
-            MineControl1.SelectedIndex = 0;
+            mainTabControl.SelectedIndex = 0;
             updateFormParametersFromDevice(myESNVariable);
 
             // These flags were set by parameterChecking when a stored distance between 50 and 99
@@ -297,26 +297,26 @@ namespace SMARTONEB
         /// <summary>
         /// Back is disabled on the first page and Next on the last.
         /// </summary>
-        private void mineControlIndexProcessing()
+        private void mainTabControlIndexProcessing()
         {
-            int localTabIndex = MineControl1.SelectedIndex;
+            int localTabIndex = mainTabControl.SelectedIndex;
             if (localTabIndex <= 0)
             {
                 backButton.Enabled = false;
                 nextButton.Enabled = true;
             }
-            else if (localTabIndex > 0 && localTabIndex < MineControl1.TabCount - 1)
+            else if (localTabIndex > 0 && localTabIndex < mainTabControl.TabCount - 1)
             {
                 backButton.Enabled = true;
                 nextButton.Enabled = true;
             }
-            else if (localTabIndex == MineControl1.TabCount - 1)
+            else if (localTabIndex == mainTabControl.TabCount - 1)
             {
                 backButton.Enabled = true;
                 nextButton.Enabled = false;
             }
             //Input Pages Check Section
-            if (MineControl1.TabPages.Contains(motionSettingsTabPage) || MineControl1.TabPages.Contains(insideSquareTabPage))//Either SmartOneC or Mixed Mode
+            if (mainTabControl.TabPages.Contains(motionSettingsTabPage) || mainTabControl.TabPages.Contains(insideSquareTabPage))//Either SmartOneC or Mixed Mode
                 if (!accumulateCountMessageTabControl.TabPages.Contains(accumulateCountMessageVibTabPage))//Not Already in the Tab Control
                 {
                     inputStateMessageTabControl.TabPages.Insert(2, inputStateMessageVibTabPage);
@@ -519,7 +519,7 @@ namespace SMARTONEB
         /// </summary>
         private void resetFormParameters()
         {
-            MineControl1.SelectedIndex = 0;
+            mainTabControl.SelectedIndex = 0;
             resetInputPage();
             resetOptionsPage();
             resetCOLPage();

@@ -80,7 +80,7 @@ namespace SMARTONEB
 			resetFormParameters();
 			trackingModeRadioButton.Checked = true;
 			trackingModeRadioButton_Click(this, System.EventArgs.Empty);
-			MineControl1.SelectedIndex = 0;
+			mainTabControl.SelectedIndex = 0;
 			//Move this outside the waiting for response because it was causing weird errors using the actual buffer and not the string builder
 			//There are repercussions of increasing the serial buffer size but at this moment in time is beyond our requirements.
 			byte[] parameterSectorValues = new byte[36];
@@ -403,7 +403,7 @@ namespace SMARTONEB
                                         resetFormParameters();
                                         trackingModeRadioButton.Checked = true;
                                         trackingModeRadioButton_Click(this, System.EventArgs.Empty);
-                                        MineControl1.SelectedIndex = 0;
+                                        mainTabControl.SelectedIndex = 0;
                                         updateFormParametersFromDevice(myESNVariable);
                                     }
                                 }
@@ -431,7 +431,7 @@ namespace SMARTONEB
                                     resetFormParameters();
                                     trackingModeRadioButton.Checked = true;
                                     trackingModeRadioButton_Click(this, System.EventArgs.Empty);
-                                    MineControl1.SelectedIndex = 0;
+                                    mainTabControl.SelectedIndex = 0;
                                     updateFormParametersFromDevice(myESNVariable);
 								}
 							}
@@ -530,14 +530,14 @@ namespace SMARTONEB
                 {
 					// Tabs are removed only if present, because Remove on a missing page is not
 					// wanted here. They are then put back at fixed positions 1 to 3.
-					if(MineControl1.TabPages.Contains(motionSettingsTabPage)) MineControl1.TabPages.Remove(motionSettingsTabPage);
-					if(MineControl1.TabPages.Contains(locationMessagesTabPage)) MineControl1.TabPages.Remove(locationMessagesTabPage);
-					if(MineControl1.TabPages.Contains(optionsTabPage)) MineControl1.TabPages.Remove(optionsTabPage);
-					if(MineControl1.TabPages.Contains(insideSquareTabPage)) MineControl1.TabPages.Remove(insideSquareTabPage);
-					if(MineControl1.TabPages.Contains(inputSettingsTabPage)) MineControl1.TabPages.Remove(inputSettingsTabPage);
-					MineControl1.TabPages.Insert(1, insideSquareTabPage);
-					MineControl1.TabPages.Insert(2, inputSettingsTabPage);
-                    MineControl1.TabPages.Insert(3, optionsTabPage);
+					if(mainTabControl.TabPages.Contains(motionSettingsTabPage)) mainTabControl.TabPages.Remove(motionSettingsTabPage);
+					if(mainTabControl.TabPages.Contains(locationMessagesTabPage)) mainTabControl.TabPages.Remove(locationMessagesTabPage);
+					if(mainTabControl.TabPages.Contains(optionsTabPage)) mainTabControl.TabPages.Remove(optionsTabPage);
+					if(mainTabControl.TabPages.Contains(insideSquareTabPage)) mainTabControl.TabPages.Remove(insideSquareTabPage);
+					if(mainTabControl.TabPages.Contains(inputSettingsTabPage)) mainTabControl.TabPages.Remove(inputSettingsTabPage);
+					mainTabControl.TabPages.Insert(1, insideSquareTabPage);
+					mainTabControl.TabPages.Insert(2, inputSettingsTabPage);
+                    mainTabControl.TabPages.Insert(3, optionsTabPage);
                     motionModePanel.Visible = false;
 					if (!relocationModeRadioButton.Checked) relocationModeRadioButton.Checked = true;
                 }

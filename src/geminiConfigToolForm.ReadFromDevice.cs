@@ -30,7 +30,7 @@ namespace SMARTONEB
                 {
                     // Puts the first tab in front before the controls are rewritten. The same is
                     // done again at the end.
-                    MineControl1.SelectedIndex = 0;
+                    mainTabControl.SelectedIndex = 0;
                     // Empties the scheduled message list. Each addButton_Click below appends one
                     // entry, so without this the device's times would be added after any entries
                     // already there.
@@ -761,7 +761,7 @@ namespace SMARTONEB
                 // Runs after either outcome, so the form is repainted and shows whatever was
                 // loaded before any failure.
                 this.Refresh();
-                MineControl1.SelectedIndex = 0;
+                mainTabControl.SelectedIndex = 0;
                 // Restores the caller's loadOrReset value, whether or not the load succeeded.
                 loadOrReset = tempLoadOrReset;
             }

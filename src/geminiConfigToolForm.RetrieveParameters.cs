@@ -462,10 +462,10 @@ namespace SMARTONEB
         /// </summary>
         private void switchTab(TabPage newTab, TabPage oldTab)
         {
-            // oldTab must be on MineControl1. Otherwise IndexOf returns -1 and Insert throws.
-            int oldTabIndex = this.MineControl1.TabPages.IndexOf(oldTab);
-            this.MineControl1.TabPages.Insert(oldTabIndex, newTab);
-            this.MineControl1.TabPages.Remove(oldTab);
+            // oldTab must be on mainTabControl. Otherwise IndexOf returns -1 and Insert throws.
+            int oldTabIndex = this.mainTabControl.TabPages.IndexOf(oldTab);
+            this.mainTabControl.TabPages.Insert(oldTabIndex, newTab);
+            this.mainTabControl.TabPages.Remove(oldTab);
         }
 
         /// <summary>

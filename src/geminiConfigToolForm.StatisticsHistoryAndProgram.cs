@@ -212,19 +212,19 @@ namespace SMARTONEB
         }
         #endregion
         #region Mine Control
-        private void mineControl1_SelectedIndexChanged(System.Object sender, System.EventArgs e)
+        private void mainTabControl_SelectedIndexChanged(System.Object sender, System.EventArgs e)
         {
-            mineControlIndexProcessing();
+            mainTabControlIndexProcessing();
         }
         #endregion
         #region Next
         private void nextButton_Click(System.Object sender, System.EventArgs e)
         {
-            int index = MineControl1.SelectedIndex;
+            int index = mainTabControl.SelectedIndex;
             // An out-of-range index is treated as 0, so Next then moves to tab 1.
-            if (index >= MineControl1.TabCount || index < 0)
+            if (index >= mainTabControl.TabCount || index < 0)
                 index = 0;
-            MineControl1.SelectedIndex = index + 1;
+            mainTabControl.SelectedIndex = index + 1;
             return;
         }
         #endregion
@@ -244,7 +244,7 @@ namespace SMARTONEB
 
                     trackingModeRadioButton.Checked = true;
                     trackingModeRadioButton_Click(this, EventArgs.Empty);
-                    MineControl1.SelectedIndex = 0;
+                    mainTabControl.SelectedIndex = 0;
                 }
             }
             loadOrReset = saveLoadOrReset;
@@ -464,7 +464,7 @@ namespace SMARTONEB
 
                         trackingModeRadioButton.Checked = true;
                         trackingModeRadioButton_Click(this, EventArgs.Empty);
-                        MineControl1.SelectedIndex = 0;
+                        mainTabControl.SelectedIndex = 0;
 
                         updateFormParametersFromDevice(myESNVariable);
 

@@ -509,9 +509,9 @@ namespace SMARTONEB
                         // Tabs are re-inserted only when absent, because inserting a page a second
                         // time would throw or duplicate it. The vibration sub-tabs go at index 2,
                         // after the two input tabs.
-                        if (!MineControl1.TabPages.Contains(motionSettingsTabPage))
+                        if (!mainTabControl.TabPages.Contains(motionSettingsTabPage))
                         {
-                            MineControl1.TabPages.Insert(MineControl1.TabPages.IndexOf(locationMessagesTabPage), motionSettingsTabPage);
+                            mainTabControl.TabPages.Insert(mainTabControl.TabPages.IndexOf(locationMessagesTabPage), motionSettingsTabPage);
                             if (!accumulateCountMessageTabControl.TabPages.Contains(accumulateCountMessageVibTabPage))
                             {
                                 inputStateMessageTabControl.TabPages.Insert(2, inputStateMessageVibTabPage);
@@ -542,8 +542,8 @@ namespace SMARTONEB
                     this.BackgroundImage = global::SMARTONEB.Properties.Resources.smartoneBG_AMWM;
                     intervalMessageRadioButton.Checked = true;
                     intervalMessageRadioButton_CheckedChanged(woMotionReportingRadioButton, EventArgs.Empty);
-                    if (MineControl1.TabPages.Contains(insideSquareTabPage))
-                        MineControl1.TabPages.Remove(insideSquareTabPage);
+                    if (mainTabControl.TabPages.Contains(insideSquareTabPage))
+                        mainTabControl.TabPages.Remove(insideSquareTabPage);
 
                 }
             }
@@ -569,8 +569,8 @@ namespace SMARTONEB
                     resetOptionsPage();
                     if (modeOfOperation == Mode_Of_Operation.StandardW)
                     {
-                        if (MineControl1.TabPages.Contains(motionSettingsTabPage))
-                            MineControl1.TabPages.Remove(motionSettingsTabPage);
+                        if (mainTabControl.TabPages.Contains(motionSettingsTabPage))
+                            mainTabControl.TabPages.Remove(motionSettingsTabPage);
                     }
                     // A count of 3 means the vibration sub-tabs are present. All three controls
                     // are assumed to be in step, so all three are removed together.
@@ -587,8 +587,8 @@ namespace SMARTONEB
                     accumIntervalLabel.Text = "Message Interval for both Inputs:";
                     this.BackgroundImage = global::SMARTONEB.Properties.Resources.smartoneBG_AMWOM;
                     intervalMessageRadioButton_CheckedChanged(woMotionReportingRadioButton, EventArgs.Empty);
-                    if (MineControl1.TabPages.Contains(insideSquareTabPage))
-                        MineControl1.TabPages.Remove(insideSquareTabPage);
+                    if (mainTabControl.TabPages.Contains(insideSquareTabPage))
+                        mainTabControl.TabPages.Remove(insideSquareTabPage);
 
                 }
             }

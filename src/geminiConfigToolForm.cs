@@ -160,7 +160,7 @@ namespace SMARTONEB
         //***
         //*** Page 1 - Position Reporting ***
         //***
-        private System.Windows.Forms.TabControl MineControl1;
+        private System.Windows.Forms.TabControl mainTabControl;
 
         // Tab Pages
         private System.Windows.Forms.TabPage locationMessagesTabPage;

@@ -266,7 +266,7 @@ namespace SMARTONEB
             this.smartOneBToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.smartOneCToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.dividerLabel = new System.Windows.Forms.Label();
-            this.MineControl1 = new System.Windows.Forms.TabControl();
+            this.mainTabControl = new System.Windows.Forms.TabControl();
             this.backButton = new System.Windows.Forms.Button();
             this.nextButton = new System.Windows.Forms.Button();
             this.modeOfOperationTabPage = new System.Windows.Forms.TabPage();
@@ -505,7 +505,7 @@ namespace SMARTONEB
             this.geminiPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.TalteviaMenuStrip.SuspendLayout();
-            this.MineControl1.SuspendLayout();
+            this.mainTabControl.SuspendLayout();
             this.modeOfOperationTabPage.SuspendLayout();
             this.modeOfOperationGroupBox.SuspendLayout();
             this.motionModePanel.SuspendLayout();
@@ -876,19 +876,19 @@ namespace SMARTONEB
             this.dividerLabel.TabIndex = 1;
             this.dividerLabel.Text = "";
             // 
-            // MineControl1
+            // mainTabControl
             // 
-            this.MineControl1.Controls.Add(this.modeOfOperationTabPage);
-            this.MineControl1.Controls.Add(this.motionSettingsTabPage);
-            this.MineControl1.Controls.Add(this.locationMessagesTabPage);
-            this.MineControl1.Controls.Add(this.inputSettingsTabPage);
-            this.MineControl1.Controls.Add(this.optionsTabPage);
-            this.MineControl1.Location = new System.Drawing.Point(8, 40);
-            this.MineControl1.Name = "MineControl1";
-            this.MineControl1.SelectedIndex = 0;
-            this.MineControl1.Size = new System.Drawing.Size(640, 520);
-            this.MineControl1.TabIndex = 2;
-            this.MineControl1.SelectedIndexChanged += new System.EventHandler(this.mineControl1_SelectedIndexChanged);
+            this.mainTabControl.Controls.Add(this.modeOfOperationTabPage);
+            this.mainTabControl.Controls.Add(this.motionSettingsTabPage);
+            this.mainTabControl.Controls.Add(this.locationMessagesTabPage);
+            this.mainTabControl.Controls.Add(this.inputSettingsTabPage);
+            this.mainTabControl.Controls.Add(this.optionsTabPage);
+            this.mainTabControl.Location = new System.Drawing.Point(8, 40);
+            this.mainTabControl.Name = "mainTabControl";
+            this.mainTabControl.SelectedIndex = 0;
+            this.mainTabControl.Size = new System.Drawing.Size(640, 520);
+            this.mainTabControl.TabIndex = 2;
+            this.mainTabControl.SelectedIndexChanged += new System.EventHandler(this.mainTabControl_SelectedIndexChanged);
             // 
             // backButton
             // 
@@ -3255,7 +3255,7 @@ namespace SMARTONEB
             this.ClientSize = new System.Drawing.Size(940, 604);
             this.Controls.Add(this.geminiPanel);
             this.Controls.Add(this.dividerLabel);
-            this.Controls.Add(this.MineControl1);
+            this.Controls.Add(this.mainTabControl);
             this.Controls.Add(this.backButton);
             this.Controls.Add(this.nextButton);
             this.Controls.Add(this.refreshESNButton);
@@ -3281,8 +3281,8 @@ namespace SMARTONEB
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.TalteviaMenuStrip.ResumeLayout(false);
             this.TalteviaMenuStrip.PerformLayout();
-            this.MineControl1.ResumeLayout(false);
-            this.MineControl1.PerformLayout();
+            this.mainTabControl.ResumeLayout(false);
+            this.mainTabControl.PerformLayout();
             this.modeOfOperationTabPage.ResumeLayout(false);
             this.modeOfOperationTabPage.PerformLayout();
             this.modeOfOperationGroupBox.ResumeLayout(false);

@@ -39,24 +39,24 @@ namespace SMARTONEB.Tests
         {
             WithForm(form =>
             {
-                Assert.Equal("modeOfOperation,motionSettings,locationMessages,inputSettings,options", Pages(form, "MineControl1"));
+                Assert.Equal("modeOfOperation,motionSettings,locationMessages,inputSettings,options", Pages(form, "mainTabControl"));
                 Assert.Equal(2, Get<TabControl>(form, "accumulateCountMessageTabControl").TabCount);
 
                 Mode(form, "relocationModeRadioButton");
-                Assert.Equal("modeOfOperation,insideSquare,inputSettings,options", Pages(form, "MineControl1"));
+                Assert.Equal("modeOfOperation,insideSquare,inputSettings,options", Pages(form, "mainTabControl"));
                 Assert.Equal("inputMessageIntervalInput1,inputMessageIntervalInput2,inputMessageIntervalVib", Pages(form, "inputMessageIntervalTabControl"));
 
                 Mode(form, "changeOfLocationModeRadioButton");
-                Assert.Equal("modeOfOperation,insideSquare,inputSettings,options", Pages(form, "MineControl1"));
+                Assert.Equal("modeOfOperation,insideSquare,inputSettings,options", Pages(form, "mainTabControl"));
 
                 // Back to tracking: the reset leaves it without motion reporting and without the vibration pages.
                 Mode(form, "trackingModeRadioButton");
-                Assert.Equal("modeOfOperation,locationMessages,inputSettings,options", Pages(form, "MineControl1"));
+                Assert.Equal("modeOfOperation,locationMessages,inputSettings,options", Pages(form, "mainTabControl"));
                 Assert.True(Get<RadioButton>(form, "woMotionReportingRadioButton").Checked);
                 Assert.Equal("inputStateMessageInput1,inputStateMessageInput2", Pages(form, "inputStateMessageTabControl"));
 
                 Mode(form, "wMotionReportingRadioButton");
-                Assert.Equal("modeOfOperation,motionSettings,locationMessages,inputSettings,options", Pages(form, "MineControl1"));
+                Assert.Equal("modeOfOperation,motionSettings,locationMessages,inputSettings,options", Pages(form, "mainTabControl"));
                 Assert.Equal(3, Get<TabControl>(form, "accumulateCountMessageTabControl").TabCount);
             });
         }
@@ -126,7 +126,7 @@ namespace SMARTONEB.Tests
                         form.fileName = profile;
                         form.Show();
                         Assert.True(Get<RadioButton>(form, "changeOfLocationModeRadioButton").Checked);
-                        Assert.Contains("insideSquare", Pages(form, "MineControl1"));
+                        Assert.Contains("insideSquare", Pages(form, "mainTabControl"));
                         Assert.Equal(500, Get<NumericUpDown>(form, "insideSquareDistanceNUD").Value);
                     }
                 }

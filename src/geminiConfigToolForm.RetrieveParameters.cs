@@ -415,14 +415,14 @@ namespace SMARTONEB
             // A snapshot of the unit list at this moment. Units added later are not programmed in
             // this run.
             int count_onDeck = firmwareESNListView.Items.Count;
-            ListViewItem[] pLVIA = new ListViewItem[count_onDeck];
+            ListViewItem[] unitListViewItems = new ListViewItem[count_onDeck];
             // Copy the ListView items into an array
             // (we want an illusion of deep copy and don't care if a fixed set of data becomes unselected, 
             // so copying a reference to the listview item set is not a problem).
-            firmwareESNListView.Items.CopyTo(pLVIA, 0);
+            firmwareESNListView.Items.CopyTo(unitListViewItems, 0);
             // The programming info holds references to the form's parameter objects, not
             // independent copies.
-            programmingInformation.pLVIA = pLVIA;
+            programmingInformation.unitListViewItems = unitListViewItems;
             programmingInformation.OpParameters = geminiOperationalConfigParameters;
             programmingInformation.MotionParameters = geminiMotionCOLParameters;
             programmingInformation.s1CMotionParameters = smartOneCMotionCOLParameters;

@@ -8,7 +8,7 @@ namespace SMARTONEB
     /// </summary>
     public class myProgrammingInfo : ICloneable
     {
-         public ListViewItem[] pLVIA = new ListViewItem[0];
+         public ListViewItem[] unitListViewItems = new ListViewItem[0];
          public cGeminiConfigParameters OpParameters = new cGeminiConfigParameters();
          public cMotionCOLParameters MotionParameters = new cMotionCOLParameters();
          public cS1CMotionCOLParameters s1CMotionParameters = new cS1CMotionCOLParameters();

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace SMARTONEB
 {
     /// <summary>
-    /// Programs every unit listed in ProgrammingData.Get().pLVIA with the frames ProgrammingData
+    /// Programs every unit listed in ProgrammingData.Get().unitListViewItems with the frames ProgrammingData
     /// built, one unit after the other on a worker thread, and appends one history record per
     /// unit programmed.
     /// </summary>
@@ -26,9 +26,9 @@ namespace SMARTONEB
             InitializeComponent();
 
             // Sub-item 0 of each listed unit is its ESN and sub-item 2 its port.
-            foreach (ListViewItem unit in programmingInformation.pLVIA)
+            foreach (ListViewItem unit in programmingInformation.unitListViewItems)
                 programmingListView.Items.Add(new ListViewItem(new string[] { unit.SubItems[0].Text, unit.SubItems[2].Text, "Waiting" }));
-            programmingProgressBar.Maximum = Math.Max(1, programmingInformation.pLVIA.Length);
+            programmingProgressBar.Maximum = Math.Max(1, programmingInformation.unitListViewItems.Length);
         }
 
         private void programmingGeminisForm_Shown(object sender, EventArgs e)
@@ -41,10 +41,10 @@ namespace SMARTONEB
 
         private void programAllUnits()
         {
-            for (int i = 0; i < programmingInformation.pLVIA.Length; i++)
+            for (int i = 0; i < programmingInformation.unitListViewItems.Length; i++)
             {
-                string ESN = programmingInformation.pLVIA[i].SubItems[0].Text;
-                string port = programmingInformation.pLVIA[i].SubItems[2].Text;
+                string ESN = programmingInformation.unitListViewItems[i].SubItems[0].Text;
+                string port = programmingInformation.unitListViewItems[i].SubItems[2].Text;
                 setResult(i, "Programming...");
                 string error = programUnit(Convert.ToUInt32(ESN), port);
                 if (error == null)

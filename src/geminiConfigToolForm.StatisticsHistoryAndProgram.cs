@@ -365,7 +365,7 @@ namespace SMARTONEB
                         {
                             // Each record in History.bhist2 is a fixed 95 bytes. The selected
                             // index n starts at byte n * 95, so index 3 starts at byte 285.
-                            BHist.Seek(newForm.count * 95, SeekOrigin.Begin);
+                            BHist.Seek(newForm.selectedIndex * 95, SeekOrigin.Begin);
 
                             using (BinaryReader Bstream = new BinaryReader(BHist))
                                 BHist.Read(fileReadBuffer, 0, 95);

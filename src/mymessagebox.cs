@@ -58,7 +58,7 @@ namespace SMARTONEB
         /// Wired to OKButton. Since OKButton is the CancelButton, Escape also reaches here, and
         /// disposing closes the form.
         /// </summary>
-        private void vibrationFormButton_Click(object sender, System.EventArgs e)
+        private void OKButton_Click(object sender, System.EventArgs e)
         {
             this.Dispose();
         }
@@ -121,7 +121,7 @@ namespace SMARTONEB
             this.OKButton.ForeColor = System.Drawing.Color.Black;
             this.OKButton.Name = "OKButton";
             this.OKButton.UseVisualStyleBackColor = true;
-            this.OKButton.Click += new System.EventHandler(this.vibrationFormButton_Click);
+            this.OKButton.Click += new System.EventHandler(this.OKButton_Click);
             // 
             // myMessageBoxLabel
             // 

@@ -5,12 +5,12 @@ using System.Windows.Forms;
 namespace SMARTONEB
 {
     /// <summary>
-    /// Lists the lines of History.thist2, oldest first. count is the picked line's index, which is
+    /// Lists the lines of History.thist2, oldest first. selectedIndex is the picked line's index, which is
     /// also the index of its 95-byte record in History.bhist2.
     /// </summary>
     public partial class programmingHistoryForm : Form
     {
-        public int count = 0;
+        public int selectedIndex = 0;
 
         public programmingHistoryForm()
         {
@@ -25,7 +25,7 @@ namespace SMARTONEB
         {
             if (historyListBox.SelectedIndex < 0)
                 return;
-            count = historyListBox.SelectedIndex;
+            selectedIndex = historyListBox.SelectedIndex;
             this.DialogResult = DialogResult.OK;
         }
     }

@@ -12,7 +12,7 @@ namespace SMARTONEB
         /// <summary>
         /// Static, so these values are shared by every instance of the form.
         /// </summary>
-        static int num = 14, num2 = 18;
+        static int headingIndent = 14, stepIndent = 18;
         
         private delegate void SetListViewCallback(ListViewItem lvi);
 

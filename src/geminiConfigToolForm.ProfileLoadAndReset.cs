@@ -6,7 +6,7 @@ namespace SMARTONEB
 {
     public partial class geminiConfigToolForm : Form
     {
-        private void handleDragedFile(string fileName)
+        private void handleDraggedFile(string fileName)
         {
             // loadOrReset is held true for the whole load and put back to its earlier value on
             // every way out.

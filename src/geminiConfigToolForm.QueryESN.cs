@@ -224,7 +224,7 @@ namespace SMARTONEB
                             System.Threading.Thread.Sleep(50);
                             // The second byte of each command array is its own length, so the
                             // write count follows the array's contents.
-                            esnSerialPort.Write(get_esn_cp, 0, (int)get_esn_cp[1]); //send 5 byte command|*CP|* to get ESN
+                            esnSerialPort.Write(get_esn_cp, 0, get_esn_cp[1]); //send 5 byte command|*CP|* to get ESN
                             esnSerialPort.ReadTimeout = 3000;
 
                             while (!nextpass)
@@ -359,7 +359,7 @@ namespace SMARTONEB
                                     readBufferIndex = 0;
 
 
-                                    esnSerialPort.Write(get_FW_version, 0, (int)get_FW_version[1]);
+                                    esnSerialPort.Write(get_FW_version, 0, get_FW_version[1]);
 
                                     while (!nextpass)
                                     {
@@ -513,7 +513,7 @@ namespace SMARTONEB
                                     esnSerialPort.ReadTimeout = 3000;
                                     readBufferIndex = 0;
 
-                                    esnSerialPort.Write(get_HW_version, 0, (int)get_HW_version[1]);
+                                    esnSerialPort.Write(get_HW_version, 0, get_HW_version[1]);
 
                                     while (!nextpass)
                                     {
@@ -631,7 +631,7 @@ namespace SMARTONEB
                                     esnSerialPort.ReadTimeout = 3000;
                                     readBufferIndex = 0;
 
-                                    esnSerialPort.Write(get_ADC_version, 0, (int)get_ADC_version[1]);
+                                    esnSerialPort.Write(get_ADC_version, 0, get_ADC_version[1]);
 
                                     while (!nextpass)
                                     {
@@ -944,7 +944,7 @@ namespace SMARTONEB
 
 
                                             readBufferIndex = 0;
-                                            serialPort.Write(get_esn_cp, 0, (int)get_esn_cp[1]);
+                                            serialPort.Write(get_esn_cp, 0, get_esn_cp[1]);
                                             serialPort.ReadTimeout = 3000;
 
                                             while (!nextpass)
@@ -1036,7 +1036,7 @@ namespace SMARTONEB
 
 
 
-                                                    serialPort.Write(get_FW_version, 0, (int)get_FW_version[1]);
+                                                    serialPort.Write(get_FW_version, 0, get_FW_version[1]);
                                                     while (!nextpass)
                                                     {
                                                         serialPort.Read(RXBuffer, readBufferIndex++, 1);
@@ -1195,7 +1195,7 @@ namespace SMARTONEB
                                                     readBufferIndex = 0;
 
 
-                                                    serialPort.Write(get_HW_version, 0, (int)get_HW_version[1]);
+                                                    serialPort.Write(get_HW_version, 0, get_HW_version[1]);
 
 
                                                     while (!nextpass)

@@ -144,18 +144,18 @@ namespace SMARTONEB
 
 
         /// <summary>
-        /// This initializer calls Indent and reads num and num2. Instance field initializers cannot
+        /// This initializer calls Indent and reads headingIndent and stepIndent. Instance field initializers cannot
         /// reference instance members, so all three must stay static.
         /// </summary>
         private string mixedProductAlertTextWelcome = "The SmartOne Configuration Software has been updated to handle using both SmartOne Bs " +
             "\nand SmartOne Cs for programming." +
             "\nThis software can also read the configuration from a SmartOne B for use in programming a " +
             "\nSmartOne C. " +
-            "\n\n" + Indent(num) + "To use a SmartOne B Configuration, please perform the following steps:" +
-            "\n\n" + Indent(num2) + "1.  Read the Configuration from the SmartOne B and save it to the new " +
-            "\n" + Indent(num2 + 6) +"compatible format. (.gcfg3)" +
-            "\n" + Indent(num2) +"2.  Save the Configuration File for later use. " +
-            "\n" + Indent(num2) +"3.  Program all devices as needed.";
+            "\n\n" + Indent(headingIndent) + "To use a SmartOne B Configuration, please perform the following steps:" +
+            "\n\n" + Indent(stepIndent) + "1.  Read the Configuration from the SmartOne B and save it to the new " +
+            "\n" + Indent(stepIndent + 6) +"compatible format. (.gcfg3)" +
+            "\n" + Indent(stepIndent) +"2.  Save the Configuration File for later use. " +
+            "\n" + Indent(stepIndent) +"3.  Program all devices as needed.";
 
         //***
         //*** Page 1 - Position Reporting ***
@@ -234,17 +234,17 @@ namespace SMARTONEB
         //*** Page 1 - Unit Turned On By Extern Device Message Label ***
         private System.Windows.Forms.Label unitTurnedOnMessageLabel;
         //*** Page 1 - Label - Minutes - Statistics Time Interval ***
-        private System.Windows.Forms.Label statisticsIntervalMinsLAbel;
+        private System.Windows.Forms.Label statisticsIntervalMinsLabel;
         //*** Page 1 - Label - Minutes - Replace Batt Time Interval ***
-        private System.Windows.Forms.Label replaceBattIntervalMinsLAbel;
+        private System.Windows.Forms.Label replaceBattIntervalMinsLabel;
         //*** Page 1 - Label - Hours - Statistics Time Interval ***
-        private System.Windows.Forms.Label statisticsIntervalHoursLAbel;
+        private System.Windows.Forms.Label statisticsIntervalHoursLabel;
         //*** Page 1 - Label - Hours - Replace Batt Time Interval ***
-        private System.Windows.Forms.Label replaceBattIntervalHoursLAbel;
+        private System.Windows.Forms.Label replaceBattIntervalHoursLabel;
         //*** Page 1 - Label - Days - Statistics Time Interval***
-        private System.Windows.Forms.Label statisticsIntervalDaysLAbel;
+        private System.Windows.Forms.Label statisticsIntervalDaysLabel;
         //*** Page 1 - Label - Days - Replace Batt Time Interval ***
-        private System.Windows.Forms.Label replaceBattIntervalDaysLAbel;
+        private System.Windows.Forms.Label replaceBattIntervalDaysLabel;
 
         //***
         //*** Page 2 - Input 1 ***
@@ -433,9 +433,9 @@ namespace SMARTONEB
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.Button vibeSensorSettingsButton2;
         private System.Windows.Forms.GroupBox leavingGeoRangeGroupBox;
-        private System.Windows.Forms.Label inMotionOutsideHoursLAbel;
-        private System.Windows.Forms.Label inMotionOutsideMinsLAbel;
-        private System.Windows.Forms.Label inMotionOutsideDaysLAbel;
+        private System.Windows.Forms.Label inMotionOutsideHoursLabel;
+        private System.Windows.Forms.Label inMotionOutsideMinsLabel;
+        private System.Windows.Forms.Label inMotionOutsideDaysLabel;
         //Page 3 - mode settings - relocation recentering message panel
         private System.Windows.Forms.Panel relocationRecenteringMessagePanel;
         private System.Windows.Forms.CheckBox relocationAtRestMessageCheckBox;

@@ -182,7 +182,7 @@ namespace SMARTONEB
         {
             // A configuration file given on the command line is opened as a dropped file is.
             if (fileName != null)
-                handleDragedFile(fileName);
+                handleDraggedFile(fileName);
         }
 
         private void geminiConfigToolForm_DragEnter(object sender, DragEventArgs e)
@@ -194,7 +194,7 @@ namespace SMARTONEB
         private void geminiConfigToolForm_DragDrop(object sender, DragEventArgs e)
         {
             string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
-            handleDragedFile(files[0]);
+            handleDraggedFile(files[0]);
         }
 
         // The borderless window is moved by dragging its top panel, which sits at the form's origin.
@@ -430,20 +430,20 @@ namespace SMARTONEB
             this.statisticsIntervalLabel = new System.Windows.Forms.Label();
             this.statisticsIntervalPanel = new System.Windows.Forms.Panel();
             this.statisticsIntervalDaysNUD = new myNUD();
-            this.statisticsIntervalDaysLAbel = new System.Windows.Forms.Label();
+            this.statisticsIntervalDaysLabel = new System.Windows.Forms.Label();
             this.statisticsIntervalHoursNUD = new myNUD();
-            this.statisticsIntervalHoursLAbel = new System.Windows.Forms.Label();
+            this.statisticsIntervalHoursLabel = new System.Windows.Forms.Label();
             this.statisticsIntervalMinsNUD = new myNUD();
-            this.statisticsIntervalMinsLAbel = new System.Windows.Forms.Label();
+            this.statisticsIntervalMinsLabel = new System.Windows.Forms.Label();
             this.replaceBatteryIntervalCheckBox = new System.Windows.Forms.CheckBox();
             this.replaceBatteryIntervalLabel = new System.Windows.Forms.Label();
             this.replaceBatteryIntervalPanel = new System.Windows.Forms.Panel();
             this.replaceBatteryIntervalDaysNUD = new myNUD();
-            this.replaceBattIntervalDaysLAbel = new System.Windows.Forms.Label();
+            this.replaceBattIntervalDaysLabel = new System.Windows.Forms.Label();
             this.replaceBatteryIntervalHoursNUD = new myNUD();
-            this.replaceBattIntervalHoursLAbel = new System.Windows.Forms.Label();
+            this.replaceBattIntervalHoursLabel = new System.Windows.Forms.Label();
             this.replaceBatteryIntervalMinsNUD = new myNUD();
-            this.replaceBattIntervalMinsLAbel = new System.Windows.Forms.Label();
+            this.replaceBattIntervalMinsLabel = new System.Windows.Forms.Label();
             this.unitTurnedOnMessageLabel = new System.Windows.Forms.Label();
             this.insideSquareTabPage = new System.Windows.Forms.TabPage();
             this.COL_RelAreaGroupBox = new System.Windows.Forms.GroupBox();
@@ -469,11 +469,11 @@ namespace SMARTONEB
             this.leavingGeoRangeGroupBox = new System.Windows.Forms.GroupBox();
             this.messageIntervalOutsideCOLLabel = new System.Windows.Forms.Label();
             this.intervalOutsideCOLInMotionDaysNUD = new myNUD();
-            this.inMotionOutsideDaysLAbel = new System.Windows.Forms.Label();
+            this.inMotionOutsideDaysLabel = new System.Windows.Forms.Label();
             this.intervalOutsideCOLInMotionHoursNUD = new myNUD();
-            this.inMotionOutsideHoursLAbel = new System.Windows.Forms.Label();
+            this.inMotionOutsideHoursLabel = new System.Windows.Forms.Label();
             this.intervalOutsideCOLInMotionMinsNUD = new myNUD();
-            this.inMotionOutsideMinsLAbel = new System.Windows.Forms.Label();
+            this.inMotionOutsideMinsLabel = new System.Windows.Forms.Label();
             this.changeOfLocationMessagePanel = new System.Windows.Forms.Panel();
             this.outsideCOLAtRestIntervalCheckBox = new System.Windows.Forms.CheckBox();
             this.outsideCOLAtRestIntervalPanel = new System.Windows.Forms.Panel();
@@ -2532,11 +2532,11 @@ namespace SMARTONEB
             // statisticsIntervalPanel
             // 
             this.statisticsIntervalPanel.Controls.Add(this.statisticsIntervalDaysNUD);
-            this.statisticsIntervalPanel.Controls.Add(this.statisticsIntervalDaysLAbel);
+            this.statisticsIntervalPanel.Controls.Add(this.statisticsIntervalDaysLabel);
             this.statisticsIntervalPanel.Controls.Add(this.statisticsIntervalHoursNUD);
-            this.statisticsIntervalPanel.Controls.Add(this.statisticsIntervalHoursLAbel);
+            this.statisticsIntervalPanel.Controls.Add(this.statisticsIntervalHoursLabel);
             this.statisticsIntervalPanel.Controls.Add(this.statisticsIntervalMinsNUD);
-            this.statisticsIntervalPanel.Controls.Add(this.statisticsIntervalMinsLAbel);
+            this.statisticsIntervalPanel.Controls.Add(this.statisticsIntervalMinsLabel);
             this.statisticsIntervalPanel.Location = new System.Drawing.Point(36, 70);
             this.statisticsIntervalPanel.Name = "statisticsIntervalPanel";
             this.statisticsIntervalPanel.Size = new System.Drawing.Size(400, 28);
@@ -2552,13 +2552,13 @@ namespace SMARTONEB
             this.statisticsIntervalDaysNUD.Value = new decimal(new int[] { 30, 0, 0, 0 });
             this.statisticsIntervalDaysNUD.ValueChanged += new System.EventHandler(this.statisticsInterval_NUD);
             // 
-            // statisticsIntervalDaysLAbel
+            // statisticsIntervalDaysLabel
             // 
-            this.statisticsIntervalDaysLAbel.AutoSize = true;
-            this.statisticsIntervalDaysLAbel.Location = new System.Drawing.Point(50, 6);
-            this.statisticsIntervalDaysLAbel.Name = "statisticsIntervalDaysLAbel";
-            this.statisticsIntervalDaysLAbel.TabIndex = 1;
-            this.statisticsIntervalDaysLAbel.Text = "days";
+            this.statisticsIntervalDaysLabel.AutoSize = true;
+            this.statisticsIntervalDaysLabel.Location = new System.Drawing.Point(50, 6);
+            this.statisticsIntervalDaysLabel.Name = "statisticsIntervalDaysLabel";
+            this.statisticsIntervalDaysLabel.TabIndex = 1;
+            this.statisticsIntervalDaysLabel.Text = "days";
             // 
             // statisticsIntervalHoursNUD
             // 
@@ -2569,13 +2569,13 @@ namespace SMARTONEB
             this.statisticsIntervalHoursNUD.TabIndex = 2;
             this.statisticsIntervalHoursNUD.ValueChanged += new System.EventHandler(this.statisticsInterval_NUD);
             // 
-            // statisticsIntervalHoursLAbel
+            // statisticsIntervalHoursLabel
             // 
-            this.statisticsIntervalHoursLAbel.AutoSize = true;
-            this.statisticsIntervalHoursLAbel.Location = new System.Drawing.Point(160, 6);
-            this.statisticsIntervalHoursLAbel.Name = "statisticsIntervalHoursLAbel";
-            this.statisticsIntervalHoursLAbel.TabIndex = 3;
-            this.statisticsIntervalHoursLAbel.Text = "hours";
+            this.statisticsIntervalHoursLabel.AutoSize = true;
+            this.statisticsIntervalHoursLabel.Location = new System.Drawing.Point(160, 6);
+            this.statisticsIntervalHoursLabel.Name = "statisticsIntervalHoursLabel";
+            this.statisticsIntervalHoursLabel.TabIndex = 3;
+            this.statisticsIntervalHoursLabel.Text = "hours";
             // 
             // statisticsIntervalMinsNUD
             // 
@@ -2586,13 +2586,13 @@ namespace SMARTONEB
             this.statisticsIntervalMinsNUD.TabIndex = 4;
             this.statisticsIntervalMinsNUD.ValueChanged += new System.EventHandler(this.statisticsInterval_NUD);
             // 
-            // statisticsIntervalMinsLAbel
+            // statisticsIntervalMinsLabel
             // 
-            this.statisticsIntervalMinsLAbel.AutoSize = true;
-            this.statisticsIntervalMinsLAbel.Location = new System.Drawing.Point(270, 6);
-            this.statisticsIntervalMinsLAbel.Name = "statisticsIntervalMinsLAbel";
-            this.statisticsIntervalMinsLAbel.TabIndex = 5;
-            this.statisticsIntervalMinsLAbel.Text = "minutes";
+            this.statisticsIntervalMinsLabel.AutoSize = true;
+            this.statisticsIntervalMinsLabel.Location = new System.Drawing.Point(270, 6);
+            this.statisticsIntervalMinsLabel.Name = "statisticsIntervalMinsLabel";
+            this.statisticsIntervalMinsLabel.TabIndex = 5;
+            this.statisticsIntervalMinsLabel.Text = "minutes";
             // 
             // replaceBatteryIntervalCheckBox
             // 
@@ -2617,11 +2617,11 @@ namespace SMARTONEB
             // replaceBatteryIntervalPanel
             // 
             this.replaceBatteryIntervalPanel.Controls.Add(this.replaceBatteryIntervalDaysNUD);
-            this.replaceBatteryIntervalPanel.Controls.Add(this.replaceBattIntervalDaysLAbel);
+            this.replaceBatteryIntervalPanel.Controls.Add(this.replaceBattIntervalDaysLabel);
             this.replaceBatteryIntervalPanel.Controls.Add(this.replaceBatteryIntervalHoursNUD);
-            this.replaceBatteryIntervalPanel.Controls.Add(this.replaceBattIntervalHoursLAbel);
+            this.replaceBatteryIntervalPanel.Controls.Add(this.replaceBattIntervalHoursLabel);
             this.replaceBatteryIntervalPanel.Controls.Add(this.replaceBatteryIntervalMinsNUD);
-            this.replaceBatteryIntervalPanel.Controls.Add(this.replaceBattIntervalMinsLAbel);
+            this.replaceBatteryIntervalPanel.Controls.Add(this.replaceBattIntervalMinsLabel);
             this.replaceBatteryIntervalPanel.Location = new System.Drawing.Point(36, 154);
             this.replaceBatteryIntervalPanel.Name = "replaceBatteryIntervalPanel";
             this.replaceBatteryIntervalPanel.Size = new System.Drawing.Size(400, 28);
@@ -2637,13 +2637,13 @@ namespace SMARTONEB
             this.replaceBatteryIntervalDaysNUD.Value = new decimal(new int[] { 1, 0, 0, 0 });
             this.replaceBatteryIntervalDaysNUD.ValueChanged += new System.EventHandler(this.replaceBatteryInterval_NUD);
             // 
-            // replaceBattIntervalDaysLAbel
+            // replaceBattIntervalDaysLabel
             // 
-            this.replaceBattIntervalDaysLAbel.AutoSize = true;
-            this.replaceBattIntervalDaysLAbel.Location = new System.Drawing.Point(50, 6);
-            this.replaceBattIntervalDaysLAbel.Name = "replaceBattIntervalDaysLAbel";
-            this.replaceBattIntervalDaysLAbel.TabIndex = 1;
-            this.replaceBattIntervalDaysLAbel.Text = "days";
+            this.replaceBattIntervalDaysLabel.AutoSize = true;
+            this.replaceBattIntervalDaysLabel.Location = new System.Drawing.Point(50, 6);
+            this.replaceBattIntervalDaysLabel.Name = "replaceBattIntervalDaysLabel";
+            this.replaceBattIntervalDaysLabel.TabIndex = 1;
+            this.replaceBattIntervalDaysLabel.Text = "days";
             // 
             // replaceBatteryIntervalHoursNUD
             // 
@@ -2654,13 +2654,13 @@ namespace SMARTONEB
             this.replaceBatteryIntervalHoursNUD.TabIndex = 2;
             this.replaceBatteryIntervalHoursNUD.ValueChanged += new System.EventHandler(this.replaceBatteryInterval_NUD);
             // 
-            // replaceBattIntervalHoursLAbel
+            // replaceBattIntervalHoursLabel
             // 
-            this.replaceBattIntervalHoursLAbel.AutoSize = true;
-            this.replaceBattIntervalHoursLAbel.Location = new System.Drawing.Point(160, 6);
-            this.replaceBattIntervalHoursLAbel.Name = "replaceBattIntervalHoursLAbel";
-            this.replaceBattIntervalHoursLAbel.TabIndex = 3;
-            this.replaceBattIntervalHoursLAbel.Text = "hours";
+            this.replaceBattIntervalHoursLabel.AutoSize = true;
+            this.replaceBattIntervalHoursLabel.Location = new System.Drawing.Point(160, 6);
+            this.replaceBattIntervalHoursLabel.Name = "replaceBattIntervalHoursLabel";
+            this.replaceBattIntervalHoursLabel.TabIndex = 3;
+            this.replaceBattIntervalHoursLabel.Text = "hours";
             // 
             // replaceBatteryIntervalMinsNUD
             // 
@@ -2671,13 +2671,13 @@ namespace SMARTONEB
             this.replaceBatteryIntervalMinsNUD.TabIndex = 4;
             this.replaceBatteryIntervalMinsNUD.ValueChanged += new System.EventHandler(this.replaceBatteryInterval_NUD);
             // 
-            // replaceBattIntervalMinsLAbel
+            // replaceBattIntervalMinsLabel
             // 
-            this.replaceBattIntervalMinsLAbel.AutoSize = true;
-            this.replaceBattIntervalMinsLAbel.Location = new System.Drawing.Point(270, 6);
-            this.replaceBattIntervalMinsLAbel.Name = "replaceBattIntervalMinsLAbel";
-            this.replaceBattIntervalMinsLAbel.TabIndex = 5;
-            this.replaceBattIntervalMinsLAbel.Text = "minutes";
+            this.replaceBattIntervalMinsLabel.AutoSize = true;
+            this.replaceBattIntervalMinsLabel.Location = new System.Drawing.Point(270, 6);
+            this.replaceBattIntervalMinsLabel.Name = "replaceBattIntervalMinsLabel";
+            this.replaceBattIntervalMinsLabel.TabIndex = 5;
+            this.replaceBattIntervalMinsLabel.Text = "minutes";
             // 
             // unitTurnedOnMessageLabel
             // 
@@ -2910,11 +2910,11 @@ namespace SMARTONEB
             // 
             this.leavingGeoRangeGroupBox.Controls.Add(this.messageIntervalOutsideCOLLabel);
             this.leavingGeoRangeGroupBox.Controls.Add(this.intervalOutsideCOLInMotionDaysNUD);
-            this.leavingGeoRangeGroupBox.Controls.Add(this.inMotionOutsideDaysLAbel);
+            this.leavingGeoRangeGroupBox.Controls.Add(this.inMotionOutsideDaysLabel);
             this.leavingGeoRangeGroupBox.Controls.Add(this.intervalOutsideCOLInMotionHoursNUD);
-            this.leavingGeoRangeGroupBox.Controls.Add(this.inMotionOutsideHoursLAbel);
+            this.leavingGeoRangeGroupBox.Controls.Add(this.inMotionOutsideHoursLabel);
             this.leavingGeoRangeGroupBox.Controls.Add(this.intervalOutsideCOLInMotionMinsNUD);
-            this.leavingGeoRangeGroupBox.Controls.Add(this.inMotionOutsideMinsLAbel);
+            this.leavingGeoRangeGroupBox.Controls.Add(this.inMotionOutsideMinsLabel);
             this.leavingGeoRangeGroupBox.Controls.Add(this.changeOfLocationMessagePanel);
             this.leavingGeoRangeGroupBox.Controls.Add(this.relocationRecenteringMessagePanel);
             this.leavingGeoRangeGroupBox.Location = new System.Drawing.Point(8, 162);
@@ -2941,13 +2941,13 @@ namespace SMARTONEB
             this.intervalOutsideCOLInMotionDaysNUD.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.intervalOutsideCOLInMotion_NUD);
             this.intervalOutsideCOLInMotionDaysNUD.ValueChanged += new System.EventHandler(this.intervalOutsideCOLInMotion_NUD);
             // 
-            // inMotionOutsideDaysLAbel
+            // inMotionOutsideDaysLabel
             // 
-            this.inMotionOutsideDaysLAbel.AutoSize = true;
-            this.inMotionOutsideDaysLAbel.Location = new System.Drawing.Point(340, 29);
-            this.inMotionOutsideDaysLAbel.Name = "inMotionOutsideDaysLAbel";
-            this.inMotionOutsideDaysLAbel.TabIndex = 2;
-            this.inMotionOutsideDaysLAbel.Text = "days";
+            this.inMotionOutsideDaysLabel.AutoSize = true;
+            this.inMotionOutsideDaysLabel.Location = new System.Drawing.Point(340, 29);
+            this.inMotionOutsideDaysLabel.Name = "inMotionOutsideDaysLabel";
+            this.inMotionOutsideDaysLabel.TabIndex = 2;
+            this.inMotionOutsideDaysLabel.Text = "days";
             // 
             // intervalOutsideCOLInMotionHoursNUD
             // 
@@ -2959,13 +2959,13 @@ namespace SMARTONEB
             this.intervalOutsideCOLInMotionHoursNUD.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.intervalOutsideCOLInMotion_NUD);
             this.intervalOutsideCOLInMotionHoursNUD.ValueChanged += new System.EventHandler(this.intervalOutsideCOLInMotion_NUD);
             // 
-            // inMotionOutsideHoursLAbel
+            // inMotionOutsideHoursLabel
             // 
-            this.inMotionOutsideHoursLAbel.AutoSize = true;
-            this.inMotionOutsideHoursLAbel.Location = new System.Drawing.Point(450, 29);
-            this.inMotionOutsideHoursLAbel.Name = "inMotionOutsideHoursLAbel";
-            this.inMotionOutsideHoursLAbel.TabIndex = 4;
-            this.inMotionOutsideHoursLAbel.Text = "hours";
+            this.inMotionOutsideHoursLabel.AutoSize = true;
+            this.inMotionOutsideHoursLabel.Location = new System.Drawing.Point(450, 29);
+            this.inMotionOutsideHoursLabel.Name = "inMotionOutsideHoursLabel";
+            this.inMotionOutsideHoursLabel.TabIndex = 4;
+            this.inMotionOutsideHoursLabel.Text = "hours";
             // 
             // intervalOutsideCOLInMotionMinsNUD
             // 
@@ -2978,13 +2978,13 @@ namespace SMARTONEB
             this.intervalOutsideCOLInMotionMinsNUD.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.intervalOutsideCOLInMotion_NUD);
             this.intervalOutsideCOLInMotionMinsNUD.ValueChanged += new System.EventHandler(this.intervalOutsideCOLInMotion_NUD);
             // 
-            // inMotionOutsideMinsLAbel
+            // inMotionOutsideMinsLabel
             // 
-            this.inMotionOutsideMinsLAbel.AutoSize = true;
-            this.inMotionOutsideMinsLAbel.Location = new System.Drawing.Point(560, 29);
-            this.inMotionOutsideMinsLAbel.Name = "inMotionOutsideMinsLAbel";
-            this.inMotionOutsideMinsLAbel.TabIndex = 6;
-            this.inMotionOutsideMinsLAbel.Text = "minutes";
+            this.inMotionOutsideMinsLabel.AutoSize = true;
+            this.inMotionOutsideMinsLabel.Location = new System.Drawing.Point(560, 29);
+            this.inMotionOutsideMinsLabel.Name = "inMotionOutsideMinsLabel";
+            this.inMotionOutsideMinsLabel.TabIndex = 6;
+            this.inMotionOutsideMinsLabel.Text = "minutes";
             // 
             // changeOfLocationMessagePanel
             // 

@@ -77,7 +77,7 @@ namespace SMARTONEB.Tests
                     saved[67] = 60;
                     WithCrc(saved);
                     File.WriteAllBytes(profile, saved);
-                    Call(form, "handleDragedFile", profile);
+                    Call(form, "handleDraggedFile", profile);
                     Assert.Equal(100, Get<cS1CMotionCOLParameters>(form, "smartOneCMotionCOLParameters").MotionSquareSize);
                     Assert.Equal(saved[50], Get<cMotionCOLParameters>(form, "geminiMotionCOLParameters").MotionSquareSize);
 
@@ -87,7 +87,7 @@ namespace SMARTONEB.Tests
                     shortLayout[0] = 0xAA;
                     WithCrc(shortLayout);
                     File.WriteAllBytes(shortProfile, shortLayout);
-                    Call(form, "handleDragedFile", shortProfile);
+                    Call(form, "handleDraggedFile", shortProfile);
                     Assert.Contains(Application.OpenForms.OfType<myMessageBox>(), m => m.Visible && m.myMessageBoxLabel.Text.Contains("has invalid parameters"));
                 }
             });
